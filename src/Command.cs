@@ -1,0 +1,35 @@
+using System.Xml.Serialization;
+using System.Collections;
+
+/// <summary>
+/// Serialized with myType as an XML attribute and the rest as elements.
+/// </summary>
+internal class Command
+{
+	[XmlAttribute]
+	public string myType;
+	[XmlElement]
+	public Neuron myNeuron;
+	[XmlElement]
+	public string myOpenFile;
+	[XmlElement]
+	public string myRunCommand;
+	
+	public Command()
+	{
+		// A newly built Command always carries a Neuron.
+		myNeuron = new Neuron();
+	}
+}
+
+[XmlRoot(IsNullable=false)]
+public class Commands
+{
+	[XmlArrayItem]
+	public ArrayList myCommands;
+
+	public Commands()
+	{
+		myCommands = new ArrayList();
+	}
+}
