@@ -4,7 +4,7 @@ using System.Collections;
 /// <summary>
 /// Serialized with myType as an XML attribute and the rest as elements.
 /// </summary>
-internal class Command
+public class Command
 {
 	[XmlAttribute]
 	public string myType;
@@ -25,7 +25,7 @@ internal class Command
 [XmlRoot(IsNullable=false)]
 public class Commands
 {
-	[XmlArrayItem]
+	[XmlArrayItem(typeof(Command))]
 	public ArrayList myCommands;
 
 	public Commands()

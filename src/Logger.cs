@@ -39,6 +39,58 @@ public partial class Logger
 
 
 	///////////////////////////////////////////////////
+	// The constructor logs everything (level 0 and  //
+	// up) to belvanor.log in the user data folder.  //
+	///////////////////////////////////////////////////
+	public Logger()
+	{
+		myLogFileName = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BELVANOR"), "belvanor.log");
+		myLogLevel = 0;
+		myMutex = new System.Threading.Mutex();
+	}
+
+
+	////////////////////////////////////////////
+	// clear empties the log file.            //
+	////////////////////////////////////////////
+	public void clear()
+	{
+		myMutex.WaitOne();
+		try
+		{
+			File.WriteAllText(myLogFileName, "");
+		}
+		finally
+		{
+			myMutex.ReleaseMutex();
+		}
+	}
+
+
+	///////////////////////////////////////////////////
+	// log appends newMessage with a time stamp when //
+	// newLogLevel is at or above myLogLevel.        //
+	///////////////////////////////////////////////////
+	public void log(int newLogLevel, string newMessage)
+	{
+		if (newLogLevel < myLogLevel)
+		{
+			return;
+		}
+		myMutex.WaitOne();
+		try
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(myLogFileName)));
+			File.AppendAllText(myLogFileName, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " [" + newLogLevel + "] " + newMessage + Environment.NewLine);
+		}
+		finally
+		{
+			myMutex.ReleaseMutex();
+		}
+	}
+
+
+	///////////////////////////////////////////////////
 	// instance returns the 'theLogger' and creates  //
 	// it if one does not exist.                     //
 	///////////////////////////////////////////////////

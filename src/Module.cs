@@ -169,10 +169,12 @@ internal partial class Module {
         sbyte* p0,
         sbyte* p1);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glEnd();
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glVertex3f(
@@ -200,6 +202,7 @@ internal partial class Module {
         float p1,
         float p2);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glBegin(
@@ -333,6 +336,7 @@ internal partial class Module {
     [SuppressUnmanagedCodeSecurity]
     public extern static void NativeRoutine3();
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glColor3f(
@@ -340,11 +344,13 @@ internal partial class Module {
         float p1,
         float p2);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void glMultMatrixf(
         float* p0);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glTranslatef(
@@ -352,32 +358,38 @@ internal partial class Module {
         float p1,
         float p2);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glLoadIdentity();
 
+    [DllImport("user32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int ShowWindow(
         HWND__* p0,
         int p1);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glHint(
         uint p0,
         uint p1);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glDepthFunc(
         uint p0);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glClearDepth(
         double p0);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glClearColor(
@@ -386,21 +398,25 @@ internal partial class Module {
         float p2,
         float p3);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glShadeModel(
         uint p0);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glEnable(
         uint p0);
 
+    [DllImport("gdi32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int SwapBuffers(
         HDC__* p0);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glClear(
@@ -410,12 +426,14 @@ internal partial class Module {
     [SuppressUnmanagedCodeSecurity]
     public extern static uint GetLastError();
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int wglMakeCurrent(
         HDC__* p0,
         HGLRC__* p1);
 
+    [DllImport("glu32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void gluPerspective(
@@ -424,11 +442,13 @@ internal partial class Module {
         double p2,
         double p3);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glMatrixMode(
         uint p0);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glViewport(
@@ -437,17 +457,20 @@ internal partial class Module {
         int p2,
         int p3);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int wglShareLists(
         HGLRC__* p0,
         HGLRC__* p1);
 
+    [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe HGLRC__* wglCreateContext(
         HDC__* p0);
 
+    [DllImport("gdi32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int SetPixelFormat(
@@ -455,12 +478,14 @@ internal partial class Module {
         int p1,
         tagPIXELFORMATDESCRIPTOR* p2);
 
+    [DllImport("gdi32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int ChoosePixelFormat(
         HDC__* p0,
         tagPIXELFORMATDESCRIPTOR* p1);
 
+    [DllImport("user32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe HDC__* GetDC(

@@ -103,6 +103,15 @@ public class Neuron
 	public double mySynapticNeurotransmitterInternal;
 
 
+	// A new Neuron has its own UID and no axon terminals yet.
+	public Neuron()
+	{
+		myUID = ToolRandom.instance().randomNumberString(16);
+		myAxonTerminalsExternal = new ArrayList();
+		myAxonTerminalsInternal = new ArrayList();
+	}
+
+
 	public Neuron(Neuron newNeuron)
 	{
 		// The UID is copied, not regenerated, so the copy cannot be told apart by getNeuron.

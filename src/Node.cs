@@ -9,7 +9,7 @@ class Node
     private Vex myBound;
     private Vex myForward;
     private float myMass;
-    private ArrayList myNodes;
+    protected ArrayList myNodes;
     private Vex myPosition;
     private float myRotationAccelerationRadians;
     private Vex myRotationAxis;

@@ -7,6 +7,11 @@ public partial class SenseText
     public string myText;
 
 
+	public SenseText()
+	{
+	}
+
+
 	public SenseText(string newText)
 	{
 		myText = newText;
@@ -24,9 +29,15 @@ public partial class SenseText
 
 
 	// Translate this SenseText using the analogy where From:To :: this_neuron_text:translated_text.
+	// For example, "a cat sat" with From "cat" and To "dog" gives "a dog sat".
 	public SenseText analogize(SenseText newFromThis, SenseText newToThis)
 	{
-		return new SenseText();
+		SenseText myTranslated = new SenseText(this);
+		if(myText != null && newFromThis != null && newToThis != null && !string.IsNullOrEmpty(newFromThis.myText) && newToThis.myText != null)
+		{
+			myTranslated.myText = myText.Replace(newFromThis.myText, newToThis.myText);
+		}
+		return myTranslated;
 	}
 
 

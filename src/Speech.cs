@@ -12,6 +12,26 @@ public partial class Speech
 
 	bool myIsPaused;
 
+	// SpeechVoiceSpeakFlags: return at once, and drop what is still being spoken.
+	const uint SPF_ASYNC = 1;
+	const uint SPF_PURGEBEFORESPEAK = 2;
+
+
+	/// <summary>
+	/// One voice speaks; the recogniser listens through its context's dictation grammar, which
+	/// stays inactive until setRecognitionEnabled turns it on.
+	/// </summary>
+	public Speech()
+	{
+		myVoice = new Interop.SpeechLib.SpVoiceClass();
+		myRecognizer = new Interop.SpeechLib.SpInprocRecognizerClass();
+		myRecognizer.CreateRecoContext(out myRecoContext);
+		myRecoContext.GetVoice(out myVoiceSR);
+		myRecoContext.CreateGrammar(0, out myRecoGrammar);
+		myRecoGrammar.LoadDictation(null, Interop.SpeechLib.SPLOADOPTIONS.SPLO_STATIC);
+		myRecoGrammar.SetDictationState(Interop.SpeechLib.SPRULESTATE.SPRS_INACTIVE);
+	}
+
 
 	/// <summary>
 	/// Created on first call; later calls return the same instance.
@@ -43,6 +63,23 @@ public partial class Speech
 		}
 	}
 
+	/// <summary>
+	/// The next phrase the recogniser heard, or null.
+	/// </summary>
+	public string getRecognizedText()
+	{
+		return myRecoContext.GetRecognition();
+	}
+
+	public void pause()
+	{
+		if(myIsPaused == false)
+		{
+			myVoice.Pause();
+			myIsPaused = true;
+		}
+	}
+
 	public void resume()
 	{
 		if(myIsPaused == true)
@@ -64,6 +101,44 @@ public partial class Speech
 		myStream.Close();
 		// Sends speech back to the default audio output.
 		myVoice.SetOutput(null,1);
+	}
+
+	public void setRecognitionEnabled(bool newEnabled)
+	{
+		myRecoGrammar.SetDictationState(newEnabled ? Interop.SpeechLib.SPRULESTATE.SPRS_ACTIVE : Interop.SpeechLib.SPRULESTATE.SPRS_INACTIVE);
+	}
+
+	public void showSettings()
+	{
+		myVoice.DisplayUI(System.IntPtr.Zero, "BELVANOR Speech Properties", "SPDUI_EngineProperties", System.IntPtr.Zero, 0);
+	}
+
+	/// <summary>
+	/// Skips to the next sentence of what is being spoken.
+	/// </summary>
+	public void skip()
+	{
+		uint mySkipped;
+		myVoice.Skip("Sentence", 1, out mySkipped);
+	}
+
+	/// <summary>
+	/// Speaks in the background, after what is already being spoken.
+	/// </summary>
+	public void speak(string newSpeech)
+	{
+		uint myStreamNumber;
+		myVoice.Speak(newSpeech, SPF_ASYNC, out myStreamNumber);
+	}
+
+	/// <summary>
+	/// Purging with an empty text stops all speaking.
+	/// </summary>
+	public void stop()
+	{
+		uint myStreamNumber;
+		myVoice.Speak("", SPF_ASYNC | SPF_PURGEBEFORESPEAK, out myStreamNumber);
+		resume();
 	}
 
 	public void togglePauseResume()

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-class Task
+public class Task
 {
     /// <summary>
     /// Each field is public so XmlSerializer can write and read it.
@@ -14,4 +14,16 @@ class Task
 
     [XmlAttribute()]
     public String myType;
+}
+
+[XmlRoot(IsNullable=false)]
+public class Tasks
+{
+    [XmlArrayItem(typeof(Task))]
+    public System.Collections.ArrayList myTasks;
+
+    public Tasks()
+    {
+        myTasks = new System.Collections.ArrayList();
+    }
 }

@@ -1977,6 +1977,7 @@ namespace belvanor
 			// first and then copied into myUser without saving.
 			menuItemSpeechEnableSpeechRecognition.Checked = !menuItemSpeechEnableSpeechRecognition.Checked;
 			myUser.mySpeechRecognitionEnabled = menuItemSpeechEnableSpeechRecognition.Checked;
+			Speech.instance().setRecognitionEnabled(myUser.mySpeechRecognitionEnabled);
 		}
 
 		private void menuItemSpeechPauseResume_Click(object sender, System.EventArgs e)
@@ -2117,7 +2118,7 @@ namespace belvanor
 			richTextBoxOutput.Text = newOutputText;
 
 			conversationDisplayAppend(myAI.getConfig().myNameBelvanor, newOutputText);
-            Speech.instance().speak(newOutputText);
+            if (myUser.myTextToSpeechEnabled && !myToolSpeechRecognitionPadEnabled && !myToolTextToSpeechPadEnabled) Speech.instance().speak(newOutputText);
 		}
 
         #endregion
@@ -2189,10 +2190,20 @@ namespace belvanor
 		}
 
         private void timerCameras_Tick(object sender, System.EventArgs e)
-        {}
+        {
+			if (!myUser.myCameraEnabled || !myCamera.setPictureBoxToFrame(pictureBoxInput)) return;
+			myAI.setLastSightInput(myCamera.getFrame());
+			if (myAI.getLastSightBlobBitmap() != null) pictureBoxInputLGN.Image = myAI.getLastSightBlobBitmap();
+		}
 
 		private void timerGangliaOutput_Tick(object sender, System.EventArgs e)
-		{}
+		{
+			for (Neuron aNeuron = myAI.gangliaGetOutput(); aNeuron != null; aNeuron = myAI.gangliaGetOutput())
+			{
+				aNeuron.insulaConvertToOutputFormat(myAI.getConfig());
+				if (aNeuron.mySenseText != null) outputText(aNeuron.mySenseText.myText);
+			}
+		}
 
         private void timerGL_Tick(object sender, System.EventArgs e)
         {}
@@ -2201,7 +2212,13 @@ namespace belvanor
         {}
 
 		private void timerSpeechRecognition_Tick(object sender, System.EventArgs e)
-		{}
+		{
+			if (!myUser.mySpeechRecognitionEnabled || myToolSpeechRecognitionPadEnabled || myToolTextToSpeechPadEnabled) return;
+			string aText = Speech.instance().getRecognizedText();
+			if (aText == null) return;
+			richTextBoxInput.Text = aText;
+			buttonOk_Click(this, e);
+		}
 
 		private void timerTextToSpeech_Tick(object sender, System.EventArgs e)
         {}
@@ -2227,7 +2244,7 @@ namespace belvanor
 				// Only the pointer stored at offset 4 is deleted. Because the capacity is then set
 				// to 15, below the threshold of 16, a second call on the same object skips the
 				// delete and frees nothing twice.
-				Module.delete(*((int*)((int)newOutputSenseSight + 4)));
+				Module.delete((void*)*((int*)((int)newOutputSenseSight + 4)));
 			}
 
 			*((int*)aD) = 15;

@@ -526,6 +526,36 @@ namespace belvanor
 		}
 
 		/// <summary>
+		/// Writes the fields back, read in the current culture as setConfig wrote them. A value
+		/// that is not a number changes nothing and keeps the editor open.
+		/// </summary>
+		private void buttonOK_Click(object sender, System.EventArgs e)
+		{
+			TextBox[] aTextBoxes = {textBoxPinealMelatoninDecrease, textBoxPinealMelatoninIncrease, textBoxPinealMelatoninMaximum, textBoxPinealMelatoninMinimum, textBoxPinealSerotoninDecrease, textBoxPinealSerotoninIncrease, textBoxPinealSerotoninMaximum, textBoxPinealSerotoninMinimum};
+			string[] aNames = {"Melatonin Decrease", "Melatonin Increase", "Melatonin Maximum", "Melatonin Minimum", "Serotonin Decrease", "Serotonin Increase", "Serotonin Maximum", "Serotonin Minimum"};
+			double[] aValues = new double[aTextBoxes.Length];
+			for(int i = 0; i < aTextBoxes.Length; i++)
+			{
+				if(!double.TryParse(aTextBoxes[i].Text, out aValues[i]))
+				{
+					MessageBox.Show(aNames[i] + " must be a number.", "BELVANOR");
+					return;
+				}
+			}
+			myConfig.myNameBelvanor = textBoxGeneralNameBelvanor.Text;
+			myConfig.myNameUser = textBoxGeneralNameUser.Text;
+			myConfig.myPinealMelatoninDecrease = aValues[0];
+			myConfig.myPinealMelatoninIncrease = aValues[1];
+			myConfig.myPinealMelatoninMax = aValues[2];
+			myConfig.myPinealMelatoninMin = aValues[3];
+			myConfig.myPinealSerotoninDecrease = aValues[4];
+			myConfig.myPinealSerotoninIncrease = aValues[5];
+			myConfig.myPinealSerotoninMax = aValues[6];
+			myConfig.myPinealSerotoninMin = aValues[7];
+			this.Close();
+		}
+
+		/// <summary>
 		/// Call after construction; until then every field shows empty text.
 		/// </summary>
 		public void setConfig(Config newConfig)

@@ -191,6 +191,14 @@ namespace belvanor
 			timerMain.Start();
 		}
 
+		private void timerMain_Tick(object sender, System.EventArgs e)
+		{
+			textBoxPinealSleepStatus.Text = ((AI.PINEAL_SLEEP_STATUS)myAI.getPinealSleepStatus()).ToString();
+			textBoxPinealWakefullness.Text = myAI.getPinealWakefullness().ToString();
+			textBoxPinealMelatonin.Text = myAI.getPinealMelatonin().ToString();
+			textBoxPinealSerotonin.Text = myAI.getPinealSerotonin().ToString();
+		}
+
 		/// <summary>
 		/// Stores the reference only; the caller keeps ownership of newAI.
 		/// </summary>

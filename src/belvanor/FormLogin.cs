@@ -157,6 +157,82 @@ namespace belvanor
 
 		}
 
+		private void buttonDeleteUserName_Click(object sender, System.EventArgs e)
+		{
+			if(listBoxUserNames.SelectedIndex == -1) return;
+			string aUserName = listBoxUserNames.Items[listBoxUserNames.SelectedIndex].ToString();
+			if(MessageBox.Show("Delete the user " + aUserName + " and its files?", "BELVANOR", MessageBoxButtons.YesNo) == DialogResult.Yes)
+			{
+				deleteUser(aUserName);
+			}
+		}
+
+		/// <summary>
+		/// The name in textBoxUserName becomes a new user with its own files; an empty name or
+		/// one that exists already makes nothing.
+		/// </summary>
+		private void createUser()
+		{
+			string aUserName = textBoxUserName.Text.Trim();
+			if(aUserName.Length == 0 || System.IO.File.Exists(getUserFileName(aUserName))) return;
+
+			User aUser = new User();
+			aUser.myUserName = aUserName;
+			aUser.myCortexFileName = getUserFileName(aUserName, "crtx");
+			aUser.myConfigFileName = getUserFileName(aUserName, "conf");
+			aUser.myCommandsFileName = getUserFileName(aUserName, "cmnds");
+			aUser.myTasksFileName = getUserFileName(aUserName, "tasks");
+			aUser.myDisplayBackgroundColor = SystemColors.Control.ToArgb();
+			aUser.myDisplayTextBackColor = SystemColors.Window.ToArgb();
+			aUser.myDisplayTextForeColor = SystemColors.WindowText.ToArgb();
+			// As the designer code sets the menu check marks.
+			aUser.myTextToSpeechEnabled = true;
+			aUser.mySpeechRecognitionEnabled = true;
+			aUser.myCameraEnabled = true;
+
+			Config aConfig = FormMain.loadDefaultConfig();
+			aConfig.myNameUser = aUserName;
+			FormMain.saveXml(aConfig, aUser.myConfigFileName);
+			FormMain.saveXml(aUser, getUserFileName(aUserName));
+
+			textBoxUserName.Text = "";
+			refreshListBoxUserNames();
+		}
+
+		/// <summary>
+		/// Deletes the user's file and the files it names.
+		/// </summary>
+		private void deleteUser(string newUserName)
+		{
+			User aUser = (User)FormMain.loadXml(typeof(User), getUserFileName(newUserName));
+			foreach(string aFileName in new string[] {aUser.myCortexFileName, aUser.myConfigFileName, aUser.myCommandsFileName, aUser.myTasksFileName})
+			{
+				if(aFileName != null) System.IO.File.Delete(aFileName);
+			}
+			System.IO.File.Delete(getUserFileName(newUserName));
+			refreshListBoxUserNames();
+		}
+
+		/// <summary>
+		/// The user files live in the BELVANOR folder of the application data folder, one
+		/// newUserName.user file a user beside its other files.
+		/// </summary>
+		public static string getUserFileName(string newUserName, string newExtension = "user")
+		{
+			string aFolder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BELVANOR");
+			System.IO.Directory.CreateDirectory(aFolder);
+			return System.IO.Path.Combine(aFolder, newUserName + "." + newExtension);
+		}
+
+		private void refreshListBoxUserNames()
+		{
+			listBoxUserNames.Items.Clear();
+			foreach(string aFileName in System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(getUserFileName("")), "*.user"))
+			{
+				listBoxUserNames.Items.Add(System.IO.Path.GetFileNameWithoutExtension(aFileName));
+			}
+		}
+
         private void textBoxUserName_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
