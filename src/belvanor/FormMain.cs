@@ -57,7 +57,8 @@ namespace belvanor
 			FormLogin aFormLogin = new FormLogin();
 			if (aFormLogin.ShowDialog() != DialogResult.OK)
 			{
-				Close();
+				// Closed once loading is over: the window cannot close in the middle of it.
+				BeginInvoke(new MethodInvoker(Close));
 				return;
 			}
 
