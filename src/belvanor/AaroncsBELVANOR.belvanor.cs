@@ -2185,6 +2185,7 @@ namespace belvanor
 			if (e.KeyCode == Keys.Enter)
 			{
 				e.Handled = true;
+				e.SuppressKeyPress = true;
 				buttonOk_Click(this, e);
 			}
 		}
