@@ -242,11 +242,13 @@ namespace Interop.SpeechLib
 	}
 
 	/// <summary>
-	/// The "microphone": the lines of the file that BELVANOR_SPEECH_PHRASES names.
+	/// The "microphone": the lines of the file that BELVANOR_SPEECH_PHRASES names, heard from the
+	/// first again when it names another file.
 	/// </summary>
 	public class SpInprocRecognizerClass : ISpRecognizer, ISpRecoContext, ISpRecoGrammar
 	{
 		private ISpVoice myVoice = new SpVoiceClass();
+		private string myFileName;
 		private int myLinesHeard;
 		private bool myDictation;
 
@@ -279,7 +281,12 @@ namespace Interop.SpeechLib
 		/// </summary>
 		public string GetRecognition()
 		{
-			string myFileName = Environment.GetEnvironmentVariable("BELVANOR_SPEECH_PHRASES");
+			string myFileNameNow = Environment.GetEnvironmentVariable("BELVANOR_SPEECH_PHRASES");
+			if (myFileNameNow != myFileName)
+			{
+				myFileName = myFileNameNow;
+				myLinesHeard = 0;
+			}
 			if (!myDictation || myFileName == null || !File.Exists(myFileName)) return null;
 			string[] myLines = File.ReadAllLines(myFileName);
 			while (myLinesHeard < myLines.Length)

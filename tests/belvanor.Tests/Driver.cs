@@ -82,6 +82,39 @@ static class Driver
 	}
 
 	/// <summary>
+	/// Answers a modal window by pressing its button with newText.
+	/// </summary>
+	public static Action<Form> press(string newText)
+	{
+		return delegate(Form myForm)
+		{
+			foreach (Control myControl in myForm.Controls)
+			{
+				if (myControl is Button && myControl.Text == newText) { ((Button)myControl).PerformClick(); return; }
+			}
+		};
+	}
+
+	/// <summary>
+	/// Answers a file dialog with newFileName (and the filter newFilterIndex, from 1).
+	/// </summary>
+	public static Action<Form> fileDialog(string newFileName, int newFilterIndex = 0)
+	{
+		return delegate(Form myForm)
+		{
+			foreach (Control myControl in myForm.Controls)
+			{
+				ComboBox myComboBox = myControl as ComboBox;
+				if (myComboBox == null) continue;
+				if (myComboBox.DropDownStyle != ComboBoxStyle.DropDownList) myComboBox.Text = newFileName;
+				else if (newFilterIndex > 0) myComboBox.SelectedIndex = newFilterIndex - 1;
+			}
+			press("Save")(myForm);
+			press("Open")(myForm);
+		};
+	}
+
+	/// <summary>
 	/// Creates the user at the login if it is new, and logs in as it.
 	/// </summary>
 	public static void login(FormLogin newFormLogin, string newUserName)
