@@ -7,7 +7,7 @@ dotnet build tests/belvanor.Tests/belvanor.Tests.csproj -nologo -v quiet
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 log=$(mktemp)
 status=0
-xvfb-run -a -s "-screen 0 1280x800x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+timeout 1500 xvfb-run -a -s "-screen 0 1280x800x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
 	tests/belvanor.Tests/bin/Debug/net48/belvanor.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$log" || status=$?
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$log" | tail -1)
 rm -f "$log"
