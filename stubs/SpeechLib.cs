@@ -101,6 +101,7 @@ namespace Interop.SpeechLib
 				else if (pwcs != null && pwcs.Trim().Length > 0)
 				{
 					myQueue.Add(pwcs);
+					if (myText == null) next();
 					if (myThread == null || !myThread.IsAlive)
 					{
 						myThread = new Thread(new ThreadStart(run));
@@ -128,23 +129,27 @@ namespace Interop.SpeechLib
 		{
 			while (true)
 			{
+				Thread.Sleep(myWordMilliseconds);
 				lock (this)
 				{
-					if (myText == null)
-					{
-						if (myQueue.Count == 0) { myThread = null; return; }
-						myText = (string)myQueue[0];
-						myQueue.RemoveAt(0);
-						myPosition = wordStart(myText, 0);
-					}
-					else if (!myPaused)
+					if (!myPaused && myText != null)
 					{
 						myPosition = wordStart(myText, myPosition + wordLength(myText, myPosition));
-						if (myPosition >= myText.Length) myText = null;
+						if (myPosition >= myText.Length) next();
 					}
+					if (myText == null) { myThread = null; return; }
 				}
-				Thread.Sleep(myWordMilliseconds);
 			}
+		}
+
+		// Starts on the next queued text, or ends speaking when there is none.
+		private void next()
+		{
+			myText = null;
+			if (myQueue.Count == 0) return;
+			myText = (string)myQueue[0];
+			myQueue.RemoveAt(0);
+			myPosition = wordStart(myText, 0);
 		}
 
 		private static int wordStart(string newText, int newFrom)
@@ -194,7 +199,7 @@ namespace Interop.SpeechLib
 				{
 					int myEnd = myText.IndexOfAny(new char[] { '.', '!', '?' }, myPosition);
 					myPosition = myEnd < 0 ? myText.Length : wordStart(myText, myEnd + 1);
-					if (myPosition >= myText.Length) myText = null;
+					if (myPosition >= myText.Length) next();
 					pulNumSkipped++;
 				}
 			}
