@@ -120,7 +120,12 @@ namespace DirectShowLib
 			newWidth = newHeight = 0;
 			try
 			{
-				using (Bitmap myFile = new Bitmap(new MemoryStream(File.ReadAllBytes(myFileName))))
+				MemoryStream myBytes = new MemoryStream();
+				using (FileStream myStream = new FileStream(myFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
+				{
+					myStream.CopyTo(myBytes);
+				}
+				using (Bitmap myFile = new Bitmap(myBytes))
 				using (Bitmap myBitmap = myFile.Clone(new Rectangle(0, 0, myFile.Width, myFile.Height), PixelFormat.Format24bppRgb))
 				{
 					newWidth = myBitmap.Width;

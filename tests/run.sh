@@ -5,10 +5,12 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/belvanor.Tests/belvanor.Tests.csproj -nologo -v quiet
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+# Several forms pump messages on their own threads here; Mono's input-method layer is not safe for that.
+export MONO_WINFORMS_XIM_STYLE=disabled
 log=$(mktemp)
 status=0
 timeout 1500 xvfb-run -a -s "-screen 0 1280x800x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-	tests/belvanor.Tests/bin/Debug/net48/belvanor.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$log" || status=$?
+	tests/belvanor.Tests/bin/Debug/net48/belvanor.Tests.dll -noshadow -noappdomain -parallel none "$@" 2>&1 | tee "$log" || status=$?
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$log" | tail -1)
 rm -f "$log"
 if [ -z "$summary" ]; then echo "0 passed, 1 failed"; exit 1; fi

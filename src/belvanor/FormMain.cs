@@ -48,15 +48,15 @@ namespace belvanor
 
 		/// <summary>
 		/// Logs a user in (closing the login without one ends the program), loads the user's
-		/// files into the AI, then starts the AI, the camera, the 3D view and the timers.
+		/// files into the AI, then starts the AI, the camera, the 3D view and the timers. The
+		/// splash closes once this is done.
 		/// </summary>
 		private void FormMain_Load(object sender, System.EventArgs e)
 		{
-			closeFormSplash();
-
 			FormLogin aFormLogin = new FormLogin();
 			if (aFormLogin.ShowDialog() != DialogResult.OK)
 			{
+				closeFormSplash();
 				// Closed once loading is over: the window cannot close in the middle of it.
 				BeginInvoke(new MethodInvoker(Close));
 				return;
@@ -77,6 +77,7 @@ namespace belvanor
 			timerGangliaOutput.Start();
 			timerCameras.Start();
 			timerSpeechRecognition.Start();
+			closeFormSplash();
 		}
 
 		/// <summary>
@@ -129,7 +130,7 @@ namespace belvanor
 		/// </summary>
 		public static Config loadDefaultConfig()
 		{
-			return (Config)loadXml(typeof(Config), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "default.conf"));
+			return (Config)loadXml(typeof(Config), Path.Combine(Path.GetDirectoryName(typeof(FormMain).Assembly.Location), "default.conf"));
 		}
 
 		/// <summary>

@@ -18,6 +18,7 @@ static class Driver
 		string myFolder = Path.Combine(Path.GetTempPath(), "belvanor-tests-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(myFolder);
 		Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", myFolder);
+		AppDomain.CurrentDomain.ProcessExit += delegate { Directory.Delete(myFolder, true); };
 	}
 
 	public static string folder()
@@ -122,7 +123,10 @@ static class Driver
 		((TextBox)get(newFormLogin, "textBoxUserName")).Text = newUserName;
 		call(newFormLogin, "createUser");
 		ListBox myListBox = (ListBox)get(newFormLogin, "listBoxUserNames");
-		myListBox.SelectedIndex = myListBox.Items.IndexOf(newUserName);
+		// Selected at the top: under Xvfb, Mono can wait forever for the list to scroll.
+		myListBox.Items.Remove(newUserName);
+		myListBox.Items.Insert(0, newUserName);
+		myListBox.SelectedIndex = 0;
 		call(newFormLogin, "selectUserName");
 	}
 
@@ -132,6 +136,12 @@ static class Driver
 	public static FormMain start(string newUserName)
 	{
 		FormMain myFormMain = new FormMain();
+		// Mono draws from one thread at a time only: the splash thread is let finish its fade first.
+		pump(delegate
+		{
+			FormSplash mySplash = (FormSplash)get(myFormMain, "myFormSplash");
+			return mySplash != null && mySplash.IsHandleCreated && mySplash.Opacity >= 1;
+		});
 		whileModal(delegate { myFormMain.Show(); }, delegate(Form myForm) { login((FormLogin)myForm, newUserName); });
 		return myFormMain;
 	}

@@ -14,4 +14,13 @@ public class StartTests
 		Assert.True(Driver.pump(() => ((MenuItem)Driver.get(myFormMain, "menuItemTime")).Text != "Time"));
 		myFormMain.Close();
 	}
+
+	[Fact]
+	public void closingTheLoginWithoutAUserEndsTheProgram()
+	{
+		FormMain myFormMain = new FormMain();
+		Driver.whileModal(delegate { myFormMain.Show(); }, delegate(Form myForm) { myForm.Close(); });
+		Assert.True(Driver.pump(() => myFormMain.IsDisposed));
+		Assert.Null(Driver.get(myFormMain, "myUser"));
+	}
 }

@@ -58,6 +58,7 @@ public class VisionTests
 		Assert.True(Driver.pump(() => sightNeurons(myAI) == 2));
 
 		Driver.click(myFormMain, "menuItemVisionEnableCamera_Click");
+		Driver.pump(() => false, 0.3);
 		Image myShown = myInput.Image;
 		show(picture("other", g => g.FillEllipse(Brushes.White, 20, 20, 50, 50)), myCamera);
 		Driver.pump(() => false, 0.5);
