@@ -3,10 +3,11 @@
  * user32.dll), which this machine lacks; belvanor.exe.config maps all four to this library.
  * There is no renderer: drawing and matrix calls draw nothing. Context, DC and pixel-format
  * calls succeed and hand back handles (a window's DC is its handle), SwapBuffers succeeds, and
- * ShowWindow shows (cleared and activated) or hides the X11 window behind a Mono window handle:
- * the client window, whose parent is the top level. Mono's Windows Forms cannot hand keys to a
- * plain NativeWindow, so this stand-in does what Windows would then do for the shown window: on
- * Escape it hides it, as NativeWindowFullscreen's WM_KEYDOWN does; it looks at each SwapBuffers.
+ * ShowWindow shows (cleared) or hides the X11 window behind a Mono window handle: the client
+ * window, whose parent is the top level. Mono's Windows Forms cannot hand keys to a plain
+ * NativeWindow, so while a top-level window is shown this stand-in holds the Escape key and, as
+ * NativeWindowFullscreen's WM_KEYDOWN does, hides the window on Escape; it looks at each
+ * SwapBuffers.
  */
 #include <pthread.h>
 #include <stdint.h>
@@ -15,17 +16,34 @@
 
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static Display *display = 0;
+static Window shownTopLevel = 0;
 static intptr_t lastContext = 0;
 
-static int hide(Window client)
+/* The client's top level (its parent), or the client itself where it has none. */
+static Window topLevel(Window client, int *isTopLevel)
 {
-	Window root, parent, *children;
+	Window root, parent, grandparent, *children;
 	unsigned int count;
-	if (!XQueryTree(display, client, &root, &parent, &children, &count)) return 0;
+	*isTopLevel = 0;
+	if (!XQueryTree(display, client, &root, &parent, &children, &count)) return client;
 	if (children) XFree(children);
-	XUnmapWindow(display, parent == root ? client : parent);
+	if (parent == root) return client;
+	if (XQueryTree(display, parent, &root, &grandparent, &children, &count)) {
+		if (children) XFree(children);
+		*isTopLevel = grandparent == root;
+	}
+	return parent;
+}
+
+static void hide(Window client)
+{
+	int isTopLevel;
+	XUnmapWindow(display, topLevel(client, &isTopLevel));
+	if (client == shownTopLevel) {
+		XUngrabKey(display, XKeysymToKeycode(display, XK_Escape), AnyModifier, DefaultRootWindow(display));
+		shownTopLevel = 0;
+	}
 	XFlush(display);
-	return 1;
 }
 
 /* user32.dll */
@@ -33,30 +51,29 @@ void *GetDC(void *hwnd) { return hwnd; }
 
 int ShowWindow(void *hwnd, int show)
 {
-	Window client = (Window)(uintptr_t)hwnd, root, parent, *children;
-	unsigned int count;
-	XWindowAttributes attributes;
-	int result = 0;
+	Window client = (Window)(uintptr_t)hwnd;
+	int isTopLevel;
 	pthread_mutex_lock(&lock);
 	if (!display) display = XOpenDisplay(0);
-	if (!display) goto done;
-	if (!show) { result = hide(client); goto done; }
-	if (!XQueryTree(display, client, &root, &parent, &children, &count)) goto done;
-	if (children) XFree(children);
-	if (parent == root) parent = client;
-	XSetWindowBackground(display, client, BlackPixel(display, DefaultScreen(display)));
-	XSelectInput(display, client, KeyPressMask);
-	XMapWindow(display, client);
-	XMapRaised(display, parent);
-	XClearWindow(display, client);
-	XSync(display, False);
-	if (XGetWindowAttributes(display, client, &attributes) && attributes.map_state == IsViewable)
-		XSetInputFocus(display, client, RevertToParent, CurrentTime);
-	XFlush(display);
-	result = 1;
-done:
+	if (!display) {
+		pthread_mutex_unlock(&lock);
+		return 0;
+	}
+	if (!show) {
+		hide(client);
+	} else {
+		XSetWindowBackground(display, client, BlackPixel(display, DefaultScreen(display)));
+		XMapWindow(display, client);
+		XMapRaised(display, topLevel(client, &isTopLevel));
+		XClearWindow(display, client);
+		if (isTopLevel && !shownTopLevel) {
+			XGrabKey(display, XKeysymToKeycode(display, XK_Escape), AnyModifier, DefaultRootWindow(display), False, GrabModeAsync, GrabModeAsync);
+			shownTopLevel = client;
+		}
+		XFlush(display);
+	}
 	pthread_mutex_unlock(&lock);
-	return result;
+	return 1;
 }
 
 /* gdi32.dll */
@@ -67,8 +84,9 @@ int SwapBuffers(void *hdc)
 {
 	XEvent event;
 	pthread_mutex_lock(&lock);
-	while (display && XCheckTypedWindowEvent(display, (Window)(uintptr_t)hdc, KeyPress, &event)) {
-		if (XLookupKeysym(&event.xkey, 0) == XK_Escape) hide((Window)(uintptr_t)hdc);
+	while (display && XPending(display)) {
+		XNextEvent(display, &event);
+		if (event.type == KeyPress && XLookupKeysym(&event.xkey, 0) == XK_Escape && shownTopLevel) hide(shownTopLevel);
 	}
 	pthread_mutex_unlock(&lock);
 	return 1;

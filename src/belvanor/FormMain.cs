@@ -48,15 +48,17 @@ namespace belvanor
 
 		/// <summary>
 		/// Logs a user in (closing the login without one ends the program), loads the user's
-		/// files into the AI, then starts the AI, the camera, the 3D view and the timers. The
-		/// splash closes once this is done.
+		/// files into the AI, then starts the AI, the camera, the 3D view and the timers.
 		/// </summary>
 		private void FormMain_Load(object sender, System.EventArgs e)
 		{
+			// The splash goes before the login: under Mono two threads that paint while a text
+			// box shows its caret can crash the X11 layer.
+			closeFormSplash();
+
 			FormLogin aFormLogin = new FormLogin();
 			if (aFormLogin.ShowDialog() != DialogResult.OK)
 			{
-				closeFormSplash();
 				// Closed once loading is over: the window cannot close in the middle of it.
 				BeginInvoke(new MethodInvoker(Close));
 				return;
@@ -77,7 +79,6 @@ namespace belvanor
 			timerGangliaOutput.Start();
 			timerCameras.Start();
 			timerSpeechRecognition.Start();
-			closeFormSplash();
 		}
 
 		/// <summary>

@@ -131,17 +131,13 @@ static class Driver
 	}
 
 	/// <summary>
-	/// Starts the main window as the program does, logging in as newUserName.
+	/// Starts the main window as the program does, logging in as newUserName. Mono's X11 layer
+	/// draws safely from one thread only, so unless newWithSplash the splash is closed at once.
 	/// </summary>
-	public static FormMain start(string newUserName)
+	public static FormMain start(string newUserName, bool newWithSplash = false)
 	{
 		FormMain myFormMain = new FormMain();
-		// Mono draws from one thread at a time only: the splash thread is let finish its fade first.
-		pump(delegate
-		{
-			FormSplash mySplash = (FormSplash)get(myFormMain, "myFormSplash");
-			return mySplash != null && mySplash.IsHandleCreated && mySplash.Opacity >= 1;
-		});
+		if (!newWithSplash) call(myFormMain, "closeFormSplash");
 		whileModal(delegate { myFormMain.Show(); }, delegate(Form myForm) { login((FormLogin)myForm, newUserName); });
 		return myFormMain;
 	}
