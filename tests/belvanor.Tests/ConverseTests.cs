@@ -99,7 +99,8 @@ public class ConverseTests
 		((TextBox)Driver.get(myEditor, "textBoxGeneralNameBelvanor")).Text = "Bel";
 		((TextBox)Driver.get(myEditor, "textBoxPinealMelatoninMaximum")).Text = "abc";
 		string myMessage = null;
-		Driver.whileModal(delegate { Driver.click(myEditor, "buttonOK_Click"); }, delegate(Form myForm) { myMessage = myForm.Controls[0].Text + myForm.Text; Driver.press("OK")(myForm); });
+		Driver.whileModal(delegate { Driver.click(myEditor, "buttonOK_Click"); }, delegate(Form myForm) { myMessage = (string)Driver.get(myForm, "msgbox_text"); Driver.press("OK")(myForm); });
+		Assert.Contains("Melatonin Maximum", myMessage);
 		Assert.Equal("Belvanor", myConfig.myNameBelvanor);
 		Assert.True(myEditor.Visible);
 
