@@ -31,11 +31,11 @@ namespace belvanor
 		}
 
 		/// <summary>
-		/// Closes the splash across threads, once it has a window to close.
+		/// Closes the splash across threads, once it has faded in.
 		/// </summary>
 		private void closeFormSplash()
 		{
-			while (myFormSplashThread.IsAlive && (myFormSplash == null || !myFormSplash.IsHandleCreated))
+			while (myFormSplashThread.IsAlive && (myFormSplash == null || !myFormSplash.IsHandleCreated || myFormSplash.Opacity < 1.0))
 			{
 				Thread.Sleep(10);
 			}

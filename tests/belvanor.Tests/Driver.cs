@@ -131,13 +131,11 @@ static class Driver
 	}
 
 	/// <summary>
-	/// Starts the main window as the program does, logging in as newUserName. Mono's X11 layer
-	/// draws safely from one thread only, so unless newWithSplash the splash is closed at once.
+	/// Starts the main window as the program does, logging in as newUserName.
 	/// </summary>
-	public static FormMain start(string newUserName, bool newWithSplash = false)
+	public static FormMain start(string newUserName)
 	{
 		FormMain myFormMain = new FormMain();
-		if (!newWithSplash) call(myFormMain, "closeFormSplash");
 		whileModal(delegate { myFormMain.Show(); }, delegate(Form myForm) { login((FormLogin)myForm, newUserName); });
 		return myFormMain;
 	}

@@ -7,7 +7,7 @@ public class StartTests
 	[Fact]
 	public void startShowsTheMainWindowWithItsMenusAfterTheSplashAndLogin()
 	{
-		FormMain myFormMain = Driver.start("starter", true);
+		FormMain myFormMain = Driver.start("starter");
 		Assert.True(myFormMain.Visible);
 		Assert.False(((System.Threading.Thread)Driver.get(myFormMain, "myFormSplashThread")).IsAlive);
 		Assert.Equal(new[] {"&File", "&Edit", "&View", "&AI", "&Speech", "&Vision", "&Tools", "&Help"}, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Take(System.Linq.Enumerable.Cast<MenuItem>(myFormMain.Menu.MenuItems), 8), m => m.Text)));
