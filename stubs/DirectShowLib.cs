@@ -2,7 +2,9 @@
 // capture filter, sample grabber, media control and event members that Camera calls. This machine
 // has no camera and no DirectShow. The "camera" is the image file that BELVANOR_CAMERA_IMAGE names:
 // while the graph runs, it is read again every myFrameMilliseconds and handed to the sample
-// grabber's callback as a bottom-up RGB24 frame. With no variable or no file there is no device.
+// grabber's callback as a bottom-up RGB24 frame. As a camera keeps its format, every frame has
+// the size of the first: a file of another size is scaled to it. With no variable or no file
+// there is no device.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -106,6 +108,9 @@ namespace DirectShowLib
 	internal class ImageFileCaptureFilter : IBaseFilter
 	{
 		internal string myFileName;
+		// The frame size, fixed by the first frame read.
+		private int myWidth;
+		private int myHeight;
 
 		internal ImageFileCaptureFilter(string newFileName)
 		{
@@ -113,7 +118,8 @@ namespace DirectShowLib
 		}
 
 		/// <summary>
-		/// The file's picture as a bottom-up RGB24 frame (rows padded to 4 bytes), or null.
+		/// The file's picture, at the first frame's size, as a bottom-up RGB24 frame (rows padded
+		/// to 4 bytes), or null.
 		/// </summary>
 		internal byte[] readFrame(out int newWidth, out int newHeight)
 		{
@@ -126,19 +132,27 @@ namespace DirectShowLib
 					myStream.CopyTo(myBytes);
 				}
 				using (Bitmap myFile = new Bitmap(myBytes))
-				using (Bitmap myBitmap = myFile.Clone(new Rectangle(0, 0, myFile.Width, myFile.Height), PixelFormat.Format24bppRgb))
 				{
-					newWidth = myBitmap.Width;
-					newHeight = myBitmap.Height;
-					BitmapData myData = myBitmap.LockBits(new Rectangle(0, 0, newWidth, newHeight), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
-					int myStride = (newWidth * 3 + 3) & ~3;
-					byte[] myFrame = new byte[myStride * newHeight];
-					for (int myRow = 0; myRow < newHeight; myRow++)
+					if (myWidth == 0)
 					{
-						Marshal.Copy(new IntPtr(myData.Scan0.ToInt64() + (long)myRow * myData.Stride), myFrame, (newHeight - 1 - myRow) * myStride, newWidth * 3);
+						myWidth = myFile.Width;
+						myHeight = myFile.Height;
 					}
-					myBitmap.UnlockBits(myData);
-					return myFrame;
+					using (Bitmap myScaled = new Bitmap(myFile, myWidth, myHeight))
+					using (Bitmap myBitmap = myScaled.Clone(new Rectangle(0, 0, myWidth, myHeight), PixelFormat.Format24bppRgb))
+					{
+						newWidth = myWidth;
+						newHeight = myHeight;
+						BitmapData myData = myBitmap.LockBits(new Rectangle(0, 0, newWidth, newHeight), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+						int myStride = (newWidth * 3 + 3) & ~3;
+						byte[] myFrame = new byte[myStride * newHeight];
+						for (int myRow = 0; myRow < newHeight; myRow++)
+						{
+							Marshal.Copy(new IntPtr(myData.Scan0.ToInt64() + (long)myRow * myData.Stride), myFrame, (newHeight - 1 - myRow) * myStride, newWidth * 3);
+						}
+						myBitmap.UnlockBits(myData);
+						return myFrame;
+					}
 				}
 			}
 			catch (Exception)

@@ -1,8 +1,9 @@
 // Stand-in for the SAPI speech interop (Interop.SpeechLib): a voice, a file stream, a recogniser,
 // its recognition context and a dictation grammar, with only the members Speech calls. This
 // machine has no speech engine, sound card or microphone. The voice "speaks" in the background,
-// moving word by word with time, and writes real speech into a WAV file through espeak-ng. The
-// recogniser hears the lines of the text file that BELVANOR_SPEECH_PHRASES names, once each, in order.
+// moving word by word with time, and writes real speech into a WAV file through espeak-ng (for an
+// empty text, as SAPI does, a WAV with no samples, through sox). The recogniser hears the lines of
+// the text file that BELVANOR_SPEECH_PHRASES names, once each, in order.
 using System;
 using System.Collections;
 using System.Diagnostics;
@@ -115,8 +116,11 @@ namespace Interop.SpeechLib
 
 		private void writeWav(string newText, string newFileName)
 		{
+			// espeak-ng writes no file for no text: sox writes its format (22050 Hz, 16-bit, mono)
+			// with no samples.
 			ProcessStartInfo myInfo = new ProcessStartInfo("espeak-ng");
 			myInfo.Arguments = "-w \"" + newFileName + "\" --stdin";
+			if (string.IsNullOrEmpty(newText)) myInfo = new ProcessStartInfo("sox", "-n -r 22050 -b 16 -c 1 \"" + newFileName + "\" trim 0 0");
 			myInfo.UseShellExecute = false;
 			myInfo.RedirectStandardInput = true;
 			Process myProcess = Process.Start(myInfo);

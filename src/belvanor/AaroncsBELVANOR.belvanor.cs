@@ -2036,9 +2036,13 @@ namespace belvanor
 		private void menuItemToolsSpeechRecognitionPad_Click(object sender, System.EventArgs e)
 		{
 			// The flag is true only while the modal pad is open. ShowDialog blocks until the pad
-			// closes, and the next line then clears the flag.
+			// closes, and the next line then clears the flag. A closed dialog is only hidden, so
+			// the pad is disposed to stop its timer taking what is heard afterwards.
 			myToolSpeechRecognitionPadEnabled = true;
-			new FormToolSpeechRecognitionPad().ShowDialog();
+			using (FormToolSpeechRecognitionPad aFormToolSpeechRecognitionPad = new FormToolSpeechRecognitionPad())
+			{
+				aFormToolSpeechRecognitionPad.ShowDialog();
+			}
 			myToolSpeechRecognitionPadEnabled = false;
 		}
 

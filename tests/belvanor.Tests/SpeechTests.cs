@@ -51,6 +51,24 @@ public class SpeechTests
 	}
 
 	[Fact]
+	public void linesHeardAfterTheRecognitionPadClosesAllReachTheConversation()
+	{
+		FormMain myFormMain = Driver.start("xena");
+		RichTextBox myConversation = (RichTextBox)Driver.get(myFormMain, "richTextBoxConversation");
+		try
+		{
+			Driver.whileModal(delegate { Driver.click(myFormMain, "menuItemToolsSpeechRecognitionPad_Click"); }, delegate(Form myForm) { myForm.Close(); });
+			hear("one", "two", "three", "four");
+			Assert.True(Driver.pump(() => myConversation.Text == "xena: one\nxena: two\nxena: three\nxena: four\n"));
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("BELVANOR_SPEECH_PHRASES", null);
+			myFormMain.Close();
+		}
+	}
+
+	[Fact]
 	public void theRecognitionPadShowsThePhrasesAsTheyCome()
 	{
 		Speech.instance().setRecognitionEnabled(true);

@@ -8,10 +8,10 @@ using Xunit;
 
 public class VisionTests
 {
-	static string picture(string newName, Action<Graphics> newDraw)
+	static string picture(string newName, Action<Graphics> newDraw, int newWidth = 160, int newHeight = 120)
 	{
 		string myFileName = Path.Combine(Driver.folder(), newName + ".png");
-		using (Bitmap myBitmap = new Bitmap(160, 120))
+		using (Bitmap myBitmap = new Bitmap(newWidth, newHeight))
 		using (Graphics myGraphics = Graphics.FromImage(myBitmap))
 		{
 			myGraphics.Clear(Color.Black);
@@ -64,6 +64,25 @@ public class VisionTests
 		Driver.pump(() => false, 0.5);
 		Assert.Same(myShown, myInput.Image);
 		Assert.Equal(2, sightNeurons(myAI));
+		myFormMain.Close();
+	}
+
+	[Fact]
+	public void aPictureOfAnotherSizeIsShownAtTheCamerasFirstSize()
+	{
+		string myCamera = picture("first-size", g => { }, 320, 240);
+		Environment.SetEnvironmentVariable("BELVANOR_CAMERA_IMAGE", myCamera);
+		FormMain myFormMain = Driver.start("yuri");
+		Environment.SetEnvironmentVariable("BELVANOR_CAMERA_IMAGE", null);
+		PictureBox myInput = (PictureBox)Driver.get(myFormMain, "pictureBoxInput");
+		Assert.True(Driver.pump(() => myInput.Image.Width == 320));
+
+		show(picture("left-white", g => g.FillRectangle(Brushes.White, 0, 0, 80, 120)), myCamera);
+		Assert.True(Driver.pump(delegate
+		{
+			Bitmap myShown = (Bitmap)myInput.Image;
+			return myShown.Height == 240 && myShown.GetPixel(40, 120).ToArgb() == Color.White.ToArgb() && myShown.GetPixel(280, 120).ToArgb() == Color.Black.ToArgb();
+		}));
 		myFormMain.Close();
 	}
 
