@@ -526,11 +526,17 @@ namespace belvanor
 		}
 
 		/// <summary>
-		/// Writes the fields back, read in the current culture as setConfig wrote them. A value
-		/// that is not a number changes nothing and keeps the editor open.
+		/// Writes the fields back, read in the current culture as setConfig wrote them. An empty
+		/// name, which the conversation cannot swap, or a value that is not a number changes
+		/// nothing and keeps the editor open.
 		/// </summary>
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
+			if(textBoxGeneralNameUser.Text.Length == 0 || textBoxGeneralNameBelvanor.Text.Length == 0)
+			{
+				MessageBox.Show("Username and Belvanor Name must not be empty.", "BELVANOR");
+				return;
+			}
 			TextBox[] aTextBoxes = {textBoxPinealMelatoninDecrease, textBoxPinealMelatoninIncrease, textBoxPinealMelatoninMaximum, textBoxPinealMelatoninMinimum, textBoxPinealSerotoninDecrease, textBoxPinealSerotoninIncrease, textBoxPinealSerotoninMaximum, textBoxPinealSerotoninMinimum};
 			string[] aNames = {"Melatonin Decrease", "Melatonin Increase", "Melatonin Maximum", "Melatonin Minimum", "Serotonin Decrease", "Serotonin Increase", "Serotonin Maximum", "Serotonin Minimum"};
 			double[] aValues = new double[aTextBoxes.Length];

@@ -82,7 +82,8 @@ namespace belvanor
 		}
 
 		/// <summary>
-		/// Stops what the window started, then saves the user and what Belvanor learned.
+		/// Stops what the window started, then saves the user, its configuration and what
+		/// Belvanor learned.
 		/// </summary>
 		private void FormMain_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -97,7 +98,6 @@ namespace belvanor
 			myAI.stop();
 			Speech.instance().stop();
 			saveUser();
-			saveXml(myAI.getCortex(), myUser.myCortexFileName);
 		}
 
 		#endregion
@@ -160,19 +160,24 @@ namespace belvanor
 			Speech.instance().setRecognitionEnabled(myUser.mySpeechRecognitionEnabled);
 		}
 
+		/// <summary>
+		/// Saves the user with what loadUser reads back that can change in memory, its
+		/// configuration and its cortex, so that a save and a load keep everything.
+		/// </summary>
 		private void saveUser()
 		{
 			saveXml(myUser, FormLogin.getUserFileName(myUser.myUserName));
+			saveXml(myAI.getConfig(), myUser.myConfigFileName);
+			saveXml(myAI.getCortex(), myUser.myCortexFileName);
 		}
 
 		/// <summary>
-		/// Saves the user and its cortex, then loads the user chosen at the login; cancelling
-		/// keeps the current one.
+		/// Saves the user, then loads the user chosen at the login; cancelling keeps the current
+		/// one.
 		/// </summary>
 		private void switchUser()
 		{
 			saveUser();
-			saveXml(myAI.getCortex(), myUser.myCortexFileName);
 			FormLogin aFormLogin = new FormLogin();
 			if (aFormLogin.ShowDialog() == DialogResult.OK)
 			{

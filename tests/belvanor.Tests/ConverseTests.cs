@@ -90,7 +90,7 @@ public class ConverseTests
 	}
 
 	[Fact]
-	public void theConfigurationEditorKeepsANewNameAndRefusesANonNumber()
+	public void theConfigurationEditorKeepsANewNameAndRefusesANonNumberOrAnEmptyName()
 	{
 		Config myConfig = FormMain.loadDefaultConfig();
 		FormAIConfigurationEditor myEditor = new FormAIConfigurationEditor();
@@ -105,6 +105,13 @@ public class ConverseTests
 		Assert.True(myEditor.Visible);
 
 		((TextBox)Driver.get(myEditor, "textBoxPinealMelatoninMaximum")).Text = (0.75).ToString();
+		((TextBox)Driver.get(myEditor, "textBoxGeneralNameUser")).Text = "";
+		Driver.whileModal(delegate { Driver.click(myEditor, "buttonOK_Click"); }, delegate(Form myForm) { myMessage = (string)Driver.get(myForm, "msgbox_text"); Driver.press("OK")(myForm); });
+		Assert.Contains("Username", myMessage);
+		Assert.Equal("Belvanor", myConfig.myNameBelvanor);
+		Assert.True(myEditor.Visible);
+
+		((TextBox)Driver.get(myEditor, "textBoxGeneralNameUser")).Text = "Caz";
 		Driver.click(myEditor, "buttonOK_Click");
 		Assert.Equal("Bel", myConfig.myNameBelvanor);
 		Assert.Equal(0.75, myConfig.myPinealMelatoninMax);

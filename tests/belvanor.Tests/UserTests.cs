@@ -105,6 +105,35 @@ public class UserTests
 	}
 
 	[Fact]
+	public void whatBelvanorLearnedIsKeptWhenAColourChanges()
+	{
+		FormMain myFormMain = Driver.start("olga");
+		RichTextBox myOutput = (RichTextBox)Driver.get(myFormMain, "richTextBoxOutput");
+		Driver.type(myFormMain, "sun");
+		Driver.type(myFormMain, "moon");
+		Driver.type(myFormMain, "sun");
+		Assert.True(Driver.pump(() => myOutput.Text == "moon"));
+
+		Driver.whileModal(delegate { Driver.click(myFormMain, "menuItemViewTextForegroundColor_Click"); }, Driver.press("OK"));
+		myOutput.Text = "";
+		Driver.type(myFormMain, "sun");
+		Assert.True(Driver.pump(() => myOutput.Text == "moon"));
+		myFormMain.Close();
+	}
+
+	[Fact]
+	public void aNameEditedInTheConfigurationEditorIsKeptAfterClosing()
+	{
+		FormMain myFormMain = Driver.start("pavel");
+		Driver.click(myFormMain, "menuItemAIConfigurationEditor_Click");
+		FormAIConfigurationEditor myEditor = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<FormAIConfigurationEditor>(Application.OpenForms));
+		((TextBox)Driver.get(myEditor, "textBoxGeneralNameUser")).Text = "Caz";
+		Driver.click(myEditor, "buttonOK_Click");
+		myFormMain.Close();
+		Assert.Equal("Caz", ((Config)FormMain.loadXml(typeof(Config), FormLogin.getUserFileName("pavel", "conf"))).myNameUser);
+	}
+
+	[Fact]
 	public void switchUserLoadsTheChosenUserAndCancellingKeepsTheCurrentOne()
 	{
 		Driver.login(new FormLogin(), "ivan");
