@@ -1345,11 +1345,13 @@ namespace belvanor
             // 
             menuItemContextMenuOutputCopy.Index = 0;
             menuItemContextMenuOutputCopy.Text = "&Copy";
+            menuItemContextMenuOutputCopy.Click += new System.EventHandler(this.menuItemContextMenuOutputCopy_Click);
             // 
             // menuItemContextMenuOutputPaste
             // 
             menuItemContextMenuOutputPaste.Index = 1;
             menuItemContextMenuOutputPaste.Text = "&Paste";
+            menuItemContextMenuOutputPaste.Click += new System.EventHandler(this.menuItemContextMenuOutputPaste_Click);
             // 
             // richTextBoxConversation
             // 

@@ -47,14 +47,16 @@ namespace belvanor
 		}
 
 		/// <summary>
-		/// Logs a user in (closing the login without one ends the program), loads the user's
-		/// files into the AI, then starts the AI, the camera, the 3D view and the timers.
+		/// Clears the log of an earlier day, logs a user in (closing the login without one ends
+		/// the program), loads the user's files into the AI, then starts the AI, the camera, the
+		/// 3D view and the timers.
 		/// </summary>
 		private void FormMain_Load(object sender, System.EventArgs e)
 		{
 			// The splash goes before the login: under Mono two threads that paint while a text
 			// box shows its caret can crash the X11 layer.
 			closeFormSplash();
+			Logger.instance().clearIfNewDay();
 
 			FormLogin aFormLogin = new FormLogin();
 			if (aFormLogin.ShowDialog() != DialogResult.OK)
@@ -206,8 +208,12 @@ namespace belvanor
 			myAI.gangliaAddInput(aNeuron);
 		}
 
+		/// <summary>
+		/// Shows a line of the conversation with who said it, and logs it.
+		/// </summary>
 		private void conversationDisplayAppend(string newName, string newText)
 		{
+			Logger.instance().log(newName + ": " + newText);
 			richTextBoxConversation.AppendText(newName + ": " + newText + "\n");
 			richTextBoxConversation.ScrollToCaret();
 		}
@@ -388,6 +394,19 @@ namespace belvanor
 				if (aRichTextBox.Focused) return aRichTextBox;
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// The Output box's right-click menu acts on the Output box, focused or not.
+		/// </summary>
+		private void menuItemContextMenuOutputCopy_Click(object sender, System.EventArgs e)
+		{
+			richTextBoxOutput.Copy();
+		}
+
+		private void menuItemContextMenuOutputPaste_Click(object sender, System.EventArgs e)
+		{
+			richTextBoxOutput.Paste();
 		}
 
 		private void menuItemEditCopyTo_Click(object sender, System.EventArgs e)

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using belvanor;
 using Xunit;
@@ -29,6 +30,31 @@ public class ConverseTests
 		Driver.type(myFormMain, "   ");
 		Driver.pump(() => false, 0.3);
 		Assert.Equal(myConversation, text(myFormMain, "richTextBoxConversation"));
+		myFormMain.Close();
+	}
+
+	[Fact]
+	public void aSessionThatTalksLeavesItsLinesInTheLog()
+	{
+		FormMain myFormMain = Driver.start("lola");
+		Driver.type(myFormMain, "write this down");
+		myFormMain.Close();
+		Assert.Contains("lola: write this down", File.ReadAllText(Path.Combine(Driver.folder(), "belvanor.log")));
+	}
+
+	[Fact]
+	public void theOutputBoxsRightClickCopyAndPasteUseTheClipboard()
+	{
+		FormMain myFormMain = Driver.start("mira");
+		RichTextBox myOutput = (RichTextBox)Driver.get(myFormMain, "richTextBoxOutput");
+		myOutput.Text = "copy me";
+		myOutput.Select(5, 2);
+		((MenuItem)Driver.get(myFormMain, "menuItemContextMenuOutputCopy")).PerformClick();
+		Assert.Equal("me", Clipboard.GetText());
+		myOutput.Select(0, 0);
+		((MenuItem)Driver.get(myFormMain, "menuItemContextMenuOutputPaste")).PerformClick();
+		// Mono's RichTextBox ends a paste with a line break.
+		Assert.StartsWith("mecopy me", myOutput.Text);
 		myFormMain.Close();
 	}
 

@@ -168,7 +168,8 @@ public class FileTests
 	[Fact]
 	public void loggerLogsAtOrAboveItsLevelAndClears()
 	{
-		Logger myLogger = Logger.instance();
+		// Its own logger: the program's keeps its file and level.
+		Logger myLogger = new Logger();
 		myLogger.setLogFileName(temp("test.log"));
 		Driver.set(myLogger, "myLogLevel", 2);
 		myLogger.log(1, "too low");
