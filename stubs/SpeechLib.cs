@@ -118,9 +118,9 @@ namespace Interop.SpeechLib
 		{
 			// espeak-ng writes no file for no text: sox writes its format (22050 Hz, 16-bit, mono)
 			// with no samples.
-			ProcessStartInfo myInfo = new ProcessStartInfo("espeak-ng");
-			myInfo.Arguments = "-w \"" + newFileName + "\" --stdin";
-			if (string.IsNullOrEmpty(newText)) myInfo = new ProcessStartInfo("sox", "-n -r 22050 -b 16 -c 1 \"" + newFileName + "\" trim 0 0");
+			ProcessStartInfo myInfo = string.IsNullOrEmpty(newText)
+				? new ProcessStartInfo("sox", "-n -r 22050 -b 16 -c 1 \"" + newFileName + "\" trim 0 0")
+				: new ProcessStartInfo("espeak-ng", "-w \"" + newFileName + "\" --stdin");
 			myInfo.UseShellExecute = false;
 			myInfo.RedirectStandardInput = true;
 			Process myProcess = Process.Start(myInfo);
