@@ -166,8 +166,11 @@ public class AI
 	public double getPinealWakefullness()
 	{
 		// High serotonin and low melatonin mean more wakefulness. For example, melatonin 0.2 and
-		// serotonin 0.5 give 0.4.
-		return (1.0 - myPinealMelatonin) * myPinealSerotonin;
+		// serotonin 0.5 give 0.4. Both are read under myMutexPineal, as a pair.
+		myMutexPineal.WaitOne();
+		double myWakefullness = (1.0 - myPinealMelatonin) * myPinealSerotonin;
+		myMutexPineal.ReleaseMutex();
+		return myWakefullness;
 	}
 
 	/// <summary>
@@ -229,11 +232,12 @@ public class AI
 	}
 
 	/// <summary>
-	/// The AI's thread takes a new sight input once, on its next pass.
+	/// The AI's thread takes a new sight input once, on its next pass; one not yet taken is disposed.
 	/// </summary>
 	public void setLastSightInput(Bitmap newSightInput)
 	{
 		myMutexGangliaInputNeurons.WaitOne();
+		if(myLastSightInput != null) myLastSightInput.Dispose();
 		myLastSightInput = newSightInput;
 		myMutexGangliaInputNeurons.ReleaseMutex();
 	}
@@ -274,7 +278,7 @@ public class AI
 			Bitmap mySightInput = myLastSightInput;
 			myLastSightInput = null;
 			myMutexGangliaInputNeurons.ReleaseMutex();
-			if(mySightInput != null) lgnLearnSight(mySightInput);
+			if(mySightInput != null) { lgnLearnSight(mySightInput); mySightInput.Dispose(); }
 
 			System.Threading.Thread.Sleep(10);
 		}

@@ -159,9 +159,8 @@ public class Blob
 		double myWidth = myXMax - myXMin;
 		double myHeight = myYMax - myYMin;
 
-		// The size is 100 pixels per unit, so the X and Y spans must be at least 0.01 each.
-		// Otherwise the size rounds to 0 and the Bitmap constructor throws.
-		Bitmap myBitmap = new Bitmap((int)(myWidth * 100), (int)(myHeight * 100));
+		// The size is 100 pixels per unit, and at least 1 pixel each way, as a Bitmap cannot be empty.
+		Bitmap myBitmap = new Bitmap(Math.Max(1, (int)(myWidth * 100)), Math.Max(1, (int)(myHeight * 100)));
 		Graphics myGraphics = Graphics.FromImage(myBitmap);
 		Color myBackgroundColor = Color.White;
 		Pen myPen = new Pen(myBackgroundColor);
@@ -173,6 +172,7 @@ public class Blob
 			myGraphics.DrawRectangle(myPen, (int)((myPoint.myX - myXMin) * 100.0), (int)((myPoint.myY - myYMin) * 100.0), 1, 1);
 		}
 		myGraphics.Dispose();
+		myPen.Dispose();
 		return myBitmap;
 	}
 
@@ -307,8 +307,10 @@ public class Blob
 			// below is not reached for X == 0.
 			if (myDiameterPoint1.myX > 0) // Avoid some div by zero errors.
 				newRotationAngle[0] = Math.Atan(myDiameterPoint1.myY / myDiameterPoint1.myX) - Math.PI / 2;
-			else
+			else if (myDiameterPoint1.myX < 0 || myDiameterPoint1.myY != 0)
 				newRotationAngle[0] = Math.Atan(myDiameterPoint1.myY / myDiameterPoint1.myX) + Math.PI / 2;
+			else // All points coincide, so 0/0 would give NaN: there is no line to turn.
+				newRotationAngle[0] = 0.0f;
 		} // If the Blob is not a line (myDiameterPoint1.myX == 0), then there is no angle to be corrected with.
 		catch
 		{
@@ -352,10 +354,10 @@ public class Blob
 			myPoint.coordinateProductAssignment(newScale);
 		}
 
-		// Setup finalized boundaries.
-		myXMin = -0.5f;
-		myXMax = 0.5f;
-		myYMin = -0.5f;
-		myYMax = 0.5f;
+		// Setup finalized boundaries: the scaled bounds of the points.
+		myXMin = myXMin * newScale.myX;
+		myXMax = myXMax * newScale.myX;
+		myYMin = myYMin * newScale.myY;
+		myYMax = myYMax * newScale.myY;
 	}
 }

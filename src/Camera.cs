@@ -120,11 +120,13 @@ public partial class Camera : ISampleGrabberCB
 	}
 
 	/// <summary>
-	/// Runs on the picture box's UI thread and swaps the displayed image.
+	/// Runs on the picture box's UI thread and swaps the displayed image, disposing the old one.
 	/// </summary>
 	private void setPictureBoxToFrameMethod(PictureBox newPictureBox, Bitmap newBitmap)
 	{
+		Image myOldImage = newPictureBox.Image;
 		newPictureBox.Image = newBitmap;
+		if(myOldImage != null) myOldImage.Dispose();
 		newPictureBox.Invalidate();
 		newPictureBox.Update();
 		newPictureBox.Refresh();

@@ -138,9 +138,9 @@ public class LGN
 			for(i=0;i < (newPrecisionTheta);i++)
 			{
 				double oMyPiece = 1/myPiece;
-				// Theta steps evenly over a full turn. For example, newPrecisionTheta 8 gives
-				// steps of pi/4.
-				myTheta = i*((2*(float)Math.PI)/(newPrecisionTheta));
+				// Theta steps evenly over a half turn, as theta plus pi is the same line. For
+				// example, newPrecisionTheta 8 gives steps of pi/8.
+				myTheta = i*(((float)Math.PI)/(newPrecisionTheta));
 				myResult = ((int)((myPoint.myY*Math.Sin(myTheta) + myPoint.myX*Math.Cos(myTheta))*oMyPiece))*myPiece;
 				myRho = myResult;
 				found = false;
@@ -200,7 +200,8 @@ public class LGN
 							while(myEnumerator.MoveNext())
 							{
 								myLine = myEnumerator.Current as Line;
-								if(myLine.mySlope == slope && myLine.myYIntercept == yIntercept)
+								// Equals, as a vertical line through the origin has a NaN intercept.
+								if(myLine.mySlope.Equals(slope) && myLine.myYIntercept.Equals(yIntercept))
 								{
 									exists = true;
 									break;

@@ -635,16 +635,27 @@ public static float sqrt(
     public static unsafe int GetString(
         Load3DS* self, 
         sbyte* buffer) {
-        Module.fread(((void*)(buffer)), 1u, 1u, *((_iobuf**)(((int)(self) + 440))));
+        // The name fields hold 255 bytes: the rest of a longer name is read and dropped, and the end
+        // of the file ends the name. The count of bytes read is returned.
+        int count = ((int)(Module.fread(((void*)(buffer)), 1u, 1u, *((_iobuf**)(((int)(self) + 440))))));
+        if ((count == 0)) {
+            *(buffer) = 0;
+        }
         if ((*(buffer) != 0)) {
             sbyte* current = buffer;
             do {
-                current = ((sbyte*)(((int)(current) + 1)));
-                Module.fread(((void*)(current)), 1u, 1u, *((_iobuf**)(((int)(self) + 440))));
+                if ((((int)(current)) - ((int)(buffer)) < 254)) {
+                    current = ((sbyte*)(((int)(current) + 1)));
+                }
+                uint got = Module.fread(((void*)(current)), 1u, 1u, *((_iobuf**)(((int)(self) + 440))));
+                if ((got == 0)) {
+                    *(current) = 0;
+                }
+                count = count + ((int)(got));
             }
             while ((*(current) != 0));
         }
-        return (((int)(Module.strlen(buffer))) + 1);
+        return count;
     }
     
     public static unsafe void ReadUVCoordinates(

@@ -145,6 +145,7 @@ public class Neuron
 			mySenseTouch = new SenseTouch(newNeuron.mySenseTouch);
 		}
 		myRating = newNeuron.myRating;
+		myDendriteMaxActivityInternal = newNeuron.myDendriteMaxActivityInternal;
 		mySynapticNeurotransmitterExternal = newNeuron.mySynapticNeurotransmitterExternal;
 		mySynapticNeurotransmitterInternal = newNeuron.mySynapticNeurotransmitterInternal;
 		// These are new lists holding the same AxonTerminal objects. Both source lists must be

@@ -22,11 +22,11 @@ class Node
     public Node(Vex newPosition, Vex newBound)
     {
         myAcceleration = new Vex();
-        myBound = newBound;
+        myBound = new Vex(newBound);
         myForward = new Vex(0.0f, 0.0f, 1.0f);
         myMass = 0.0f;
         myNodes = new ArrayList();
-        myPosition = newPosition;
+        myPosition = new Vex(newPosition);
         myRotationAccelerationRadians = 0.0f;
         myRotationAxis = new Vex(0.0f, 1.0f, 0.0f);
         myRotationVelocityRadians = 0.0f;
@@ -41,7 +41,7 @@ class Node
         myForward = new Vex(0.0f, 0.0f, 1.0f);
         myMass = 0.0f;
         myNodes = new ArrayList();
-        myPosition = newPosition;
+        myPosition = new Vex(newPosition);
         myRotationAccelerationRadians = 0.0f;
         myRotationAxis = new Vex(0.0f, 1.0f, 0.0f);
         myRotationVelocityRadians = 0.0f;

@@ -24,11 +24,11 @@ public class ToolRandom
 	}
 
 
-	// Returns a single instance to save on heap space.
+	// Returns a single instance to save on heap space. It is synchronized, so the first
+	// concurrent calls cannot create two instances.
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 	public static ToolRandom instance()
 	{
-		// The check and the assignment are not under a lock, so the first concurrent calls can
-		// create two instances.
 		if (theToolRandom == null)
 		{
 			theToolRandom = new ToolRandom();

@@ -60,7 +60,8 @@ public class Vex
 		// The dot product of the two unit vectors is the cosine of the angle, so the result is
 		// always within 0 to pi and never negative. A zero-length Vex is normalized to (0,1,0)
 		// first, so it measures against the Y axis.
-		return (float)Math.Acos(normal().dotProduct(newVex.normal()));
+		// Rounding can take the product of unit vectors just past 1 or -1, where Acos is NaN.
+		return (float)Math.Acos(Math.Max(-1.0, Math.Min(1.0, normal().dotProduct(newVex.normal()))));
 	}
 
 

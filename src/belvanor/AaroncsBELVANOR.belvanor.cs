@@ -2051,9 +2051,12 @@ namespace belvanor
 		private void menuItemToolsTextToSpeechPad_Click(object sender, System.EventArgs e)
 		{
 			// This works like the speech recognition pad flag: it is set only for the lifetime of
-			// the modal dialog.
+			// the modal dialog, and the pad is disposed when it closes.
 			myToolTextToSpeechPadEnabled = true;
-			new FormToolTextToSpeechPad().ShowDialog();
+			using (FormToolTextToSpeechPad aFormToolTextToSpeechPad = new FormToolTextToSpeechPad())
+			{
+				aFormToolTextToSpeechPad.ShowDialog();
+			}
 			myToolTextToSpeechPadEnabled = false;
 		}
 
@@ -2200,7 +2203,10 @@ namespace belvanor
         {
 			if (!myUser.myCameraEnabled || !myCamera.setPictureBoxToFrame(pictureBoxInput)) return;
 			myAI.setLastSightInput(myCamera.getFrame());
+			// A new blob picture replaces the shown one, which is disposed.
+			Image aShownBlobBitmap = pictureBoxInputLGN.Image;
 			if (myAI.getLastSightBlobBitmap() != null) pictureBoxInputLGN.Image = myAI.getLastSightBlobBitmap();
+			if (aShownBlobBitmap != null && aShownBlobBitmap != pictureBoxInputLGN.Image) aShownBlobBitmap.Dispose();
 		}
 
 		private void timerGangliaOutput_Tick(object sender, System.EventArgs e)

@@ -240,6 +240,7 @@ namespace belvanor
             this.buttonOK.Size = new System.Drawing.Size( 96, 24 );
             this.buttonOK.TabIndex = 17;
             this.buttonOK.Text = "OK";
+            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             // 
             // FormUserManagement
             // 

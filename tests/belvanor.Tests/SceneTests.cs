@@ -59,5 +59,6 @@ public class SceneTests
 		myNode.rotateAroundVex(new Vex(0, 0, 1), (float)(Math.PI / 2));
 		Assert.Equal(-1, myNode.getUp().myX, 4);
 		Assert.Equal(0, myNode.getForward().dotProduct(myNode.getUp()), 4);
+		Assert.True(new Vex(0, 1, 4).compare(new Vex(0, 1, 4), 0.01f));
 	}
 }

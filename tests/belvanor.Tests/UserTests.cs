@@ -31,6 +31,16 @@ public class UserTests
 	}
 
 	[Fact]
+	public void theUserManagementDialogClosesWithOK()
+	{
+		DialogResult myResult = DialogResult.None;
+		int myAnswers = 0;
+		// Closed at the second answer, should OK leave the dialog open.
+		Driver.whileModal(delegate { myResult = new FormUserManagement().ShowDialog(); }, myForm => { if (myAnswers++ == 0) Driver.press("OK")(myForm); else myForm.Close(); });
+		Assert.Equal(DialogResult.OK, myResult);
+	}
+
+	[Fact]
 	public void anEmptyOrExistingNameMakesNoUserAndNoSelectionDeletesNothing()
 	{
 		FormLogin myFormLogin = new FormLogin();

@@ -51,6 +51,10 @@ public class VisionTests
 
 		Assert.True(Driver.pump(() => myInput.Image.Width == 160 && myLGN.Image != null && sightNeurons(myAI) == 1));
 		Assert.Equal(Color.White.ToArgb(), ((Bitmap)myInput.Image).GetPixel(75, 60).ToArgb());
+		Image myFirst = myInput.Image, myFirstBlob = myLGN.Image;
+		Assert.True(Driver.pump(() => myInput.Image != myFirst && myLGN.Image != myFirstBlob));
+		Assert.Throws<ArgumentException>(() => myFirst.Width);
+		Assert.Throws<ArgumentException>(() => myFirstBlob.Width);
 		Driver.pump(() => false, 0.5);
 		Assert.Equal(1, sightNeurons(myAI));
 
@@ -124,7 +128,16 @@ public class VisionTests
 		Assert.Equal(0.25, myScale.myX, 4);
 		Assert.Equal(0.05, myScale.myY, 4);
 		Assert.Equal(1, Math.Abs((myBlob.getPoints()[2] as Vex).myX), 4);
-		Assert.Equal(new Size(100, 100), myBlob.getPointBitmap().Size);
+		Assert.Equal(Math.Min(0, (myBlob.getPoints()[2] as Vex).myX), myBlob.getXMin(), 4);
+		Assert.InRange(myBlob.getPointBitmap().Width, 99, 100);
+		Assert.Equal(100, myBlob.getPointBitmap().Height);
+
+		myBlob = new Blob(new Vex(5, 5, 0));
+		myBlob.addPoint(new Vex(5, 5, 0));
+		myBlob.normalize(ref myTranslation, &myRotation, ref myScale);
+		Assert.Equal(0, myRotation);
+		Assert.Equal(0, (myBlob.getPoints()[0] as Vex).myX);
+		Assert.Equal(new Size(1, 1), myBlob.getPointBitmap().Size);
 	}
 
 	[Fact]
@@ -133,9 +146,17 @@ public class VisionTests
 		ArrayList myPoints = new ArrayList();
 		for (int x = 0; x < 20; x++) myPoints.Add(new Vex(x, 5, 0));
 		myPoints.Add(new Vex(3, 9, 0));
-		Line myLine = (Line)new LGN().getHoughLines(myPoints, 20, 36, 1)[0];
+		ArrayList myLines = new LGN().getHoughLines(myPoints, 20, 36, 2);
+		Line myLine = (Line)myLines[0];
 		Assert.Equal(0, myLine.mySlope, 3);
 		Assert.InRange(myLine.myYIntercept, 4, 6);
+		Assert.NotEqual(0, ((Line)myLines[1]).mySlope, 3);
+
+		myPoints = new ArrayList();
+		for (int y = -50; y <= 50; y++) myPoints.Add(new Vex(0, y, 0));
+		myLines = new LGN().getHoughLines(myPoints, 100, 36, 2);
+		Assert.True(double.IsNaN(((Line)myLines[0]).myYIntercept));
+		Assert.False(double.IsNaN(((Line)myLines[1]).myYIntercept));
 	}
 
 	[Fact]
