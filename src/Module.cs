@@ -559,7 +559,7 @@ public static float sqrt(
     
     public static unsafe sbyte* LogicErrorWhat(
         std.logic_error* self) {
-        return StringCStr(((std.d*)(((int)(self) + 12))));
+        return StringCStr(((std.basic_string<sbyte>*)(((int)(self) + 12))));
     }
     
     public static unsafe std._Timevec* ConstructTimevec(
@@ -583,7 +583,7 @@ public static float sqrt(
         std.locale* _Right) {
         int implementation = *((int*)(_Right));
         *((int*)(self)) = implementation;
-        acc(implementation);
+        AddLocaleReference(implementation);
         return self;
     }
     
@@ -615,7 +615,7 @@ public static float sqrt(
     public static unsafe bool Import3DS(
         Load3DS* self, 
         sbyte* strFileName) {
-        return aci(self, ((t3DModel*)(self)), strFileName);
+        return Import3DS(self, ((t3DModel*)(self)), strFileName);
     }
     
     public static unsafe void CleanUp(
@@ -685,18 +685,18 @@ public static float sqrt(
         }
     }
     
-    public static unsafe std.d* ConstructString(
-        std.d* self, 
-        std.d* _Right) {
+    public static unsafe std.basic_string<sbyte>* ConstructString(
+        std.basic_string<sbyte>* self, 
+        std.basic_string<sbyte>* _Right) {
         *((int*)(((int)(self) + 24))) = 15;
         *((int*)(((int)(self) + 20))) = 0;
         *((sbyte*)(((int)(self) + 4))) = 0;
-        adn(self, _Right, 0u, uint.MaxValue);
+        AssignString(self, _Right, 0u, uint.MaxValue);
         return self;
     }
     
     public static unsafe void TidyString(
-        std.d* self) {
+        std.basic_string<sbyte>* self) {
         if ((16u <= ((uint)(*((int*)(((int)(self) + 24))))))) {
             Module.delete(*((void**)(((int)(self) + 4))));
         }
@@ -706,12 +706,12 @@ public static float sqrt(
     }
     
     public static unsafe uint StringSize(
-        std.d* self) {
+        std.basic_string<sbyte>* self) {
         return ((uint)(*((int*)(((int)(self) + 20)))));
     }
     
-    public static unsafe std.ae* ConstructMaterialVector(
-        std.ae* self) {
+    public static unsafe std.vector<tMaterialInfo>* ConstructMaterialVector(
+        std.vector<tMaterialInfo>* self) {
         *((int*)(((int)(self) + 4))) = 0;
         *((int*)(((int)(self) + 8))) = 0;
         *((int*)(((int)(self) + 12))) = 0;
@@ -719,7 +719,7 @@ public static float sqrt(
     }
     
     public static unsafe void DestroyMaterialVector(
-        std.ae* self) {
+        std.vector<tMaterialInfo>* self) {
         uint first = ((uint)(*((int*)(((int)(self) + 4)))));
         if ((0 != first)) {
             delete(((void*)(first)));
@@ -730,7 +730,7 @@ public static float sqrt(
     }
     
     public static unsafe uint MaterialVectorSize(
-        std.ae* self) {
+        std.vector<tMaterialInfo>* self) {
         uint first = ((uint)(*((int*)(((int)(self) + 4)))));
         int count;
         if ((0 == first)) {
@@ -742,8 +742,8 @@ public static float sqrt(
         return ((uint)(count));
     }
     
-    public static unsafe std.ag* ConstructObjectVector(
-        std.ag* self) {
+    public static unsafe std.vector<t3DObject>* ConstructObjectVector(
+        std.vector<t3DObject>* self) {
         *((int*)(((int)(self) + 4))) = 0;
         *((int*)(((int)(self) + 8))) = 0;
         *((int*)(((int)(self) + 12))) = 0;
@@ -751,7 +751,7 @@ public static float sqrt(
     }
     
     public static unsafe void DestroyObjectVector(
-        std.ag* self) {
+        std.vector<t3DObject>* self) {
         uint first = ((uint)(*((int*)(((int)(self) + 4)))));
         if ((0 != first)) {
             delete(((void*)(first)));
@@ -762,7 +762,7 @@ public static float sqrt(
     }
     
     public static unsafe uint ObjectVectorSize(
-        std.ag* self) {
+        std.vector<t3DObject>* self) {
         uint first = ((uint)(*((int*)(((int)(self) + 4)))));
         int count;
         if ((0 == first)) {
@@ -774,15 +774,15 @@ public static float sqrt(
         return ((uint)(count));
     }
     
-    public static unsafe std.d* AssignString(
-        std.d* self, 
+    public static unsafe std.basic_string<sbyte>* AssignString(
+        std.basic_string<sbyte>* self, 
         sbyte* _Ptr) {
         uint length = Module.strlen(_Ptr);
-        return adn(self, _Ptr, length);
+        return AssignString(self, _Ptr, length);
     }
     
     public static unsafe sbyte* StringCStr(
-        std.d* self) {
+        std.basic_string<sbyte>* self) {
         int address;
         if ((16u <= ((uint)(*((int*)(((int)(self) + 24))))))) {
             address = (*((int*)(((int)(self) + 4))));
@@ -793,20 +793,20 @@ public static float sqrt(
         return ((sbyte*)(address));
     }
     
-    public static unsafe std.ah* ConstructStringValue(
-        std.ah* self, 
-        std.x* _Al) {
+    public static unsafe std._String_val<sbyte>* ConstructStringValue(
+        std._String_val<sbyte>* self, 
+        std.allocator<sbyte>* _Al) {
         return self;
     }
     
-    public static unsafe std.x* ConstructCharAllocator(
-        std.x* self, 
-        std.x* other) {
+    public static unsafe std.allocator<sbyte>* ConstructCharAllocator(
+        std.allocator<sbyte>* self, 
+        std.allocator<sbyte>* other) {
         return self;
     }
     
     public static unsafe uint MaterialVectorCapacity(
-        std.ae* self) {
+        std.vector<tMaterialInfo>* self) {
         uint first = ((uint)(*((int*)(((int)(self) + 4)))));
         int count;
         if ((0 == first)) {
@@ -818,23 +818,23 @@ public static float sqrt(
         return ((uint)(count));
     }
     
-    public static unsafe std.ae.iterator* MaterialVectorBegin(
-        std.ae* self, 
-        std.ae.iterator* result) {
+    public static unsafe std.vector<tMaterialInfo>.iterator* MaterialVectorBegin(
+        std.vector<tMaterialInfo>* self, 
+        std.vector<tMaterialInfo>.iterator* result) {
         *((int*)(result)) = *((int*)(((int)(self) + 4)));
         return result;
     }
     
-    public static unsafe std.ae.iterator* MaterialVectorEnd(
-        std.ae* self, 
-        std.ae.iterator* result) {
+    public static unsafe std.vector<tMaterialInfo>.iterator* MaterialVectorEnd(
+        std.vector<tMaterialInfo>* self, 
+        std.vector<tMaterialInfo>.iterator* result) {
         *((int*)(result)) = *((int*)(((int)(self) + 8)));
         return result;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool BuyMaterialVector(
-        std.ae* self, 
+        std.vector<tMaterialInfo>* self, 
         uint _Capacity) {
         *((int*)(((int)(self) + 4))) = 0;
         *((int*)(((int)(self) + 8))) = 0;
@@ -843,7 +843,7 @@ public static float sqrt(
             return false;
         }
         if ((8012998u < _Capacity)) {
-            aev(self);
+            ThrowMaterialVectorLengthError(self);
         }
         {
             int storage;
@@ -857,7 +857,7 @@ public static float sqrt(
     }
     
     public static unsafe void TidyMaterialVector(
-        std.ae* self) {
+        std.vector<tMaterialInfo>* self) {
         uint first = ((uint)(*((int*)(((int)(self) + 4)))));
         if ((0 != first)) {
             delete(((void*)(first)));
@@ -868,29 +868,29 @@ public static float sqrt(
     }
     
     public static unsafe tMaterialInfo* FillMaterials(
-        std.ae* self, 
+        std.vector<tMaterialInfo>* self, 
         tMaterialInfo* _Ptr, 
         uint _Count, 
         tMaterialInfo* _Val) {
         std._Nonscalar_ptr_iterator_tag tag, defaultTag;
         tag = defaultTag;
-        agl(_Ptr, _Count, _Val, ((std.ad*)(self)), tag);
+        UninitializedFillMaterials(_Ptr, _Count, _Val, ((std.allocator<tMaterialInfo>*)(self)), tag);
         return ((tMaterialInfo*)(((int)((_Count * 536)) + ((int)(_Ptr)))));
     }
     
-    public static unsafe std.ai* ConstructMaterialValue(
-        std.ai* self, 
-        std.ad* _Al) {
+    public static unsafe std._Vector_val<tMaterialInfo>* ConstructMaterialValue(
+        std._Vector_val<tMaterialInfo>* self, 
+        std.allocator<tMaterialInfo>* _Al) {
         return self;
     }
     
-    public static unsafe std.ad* ConstructMaterialAllocator(
-        std.ad* self) {
+    public static unsafe std.allocator<tMaterialInfo>* ConstructMaterialAllocator(
+        std.allocator<tMaterialInfo>* self) {
         return self;
     }
     
     public static unsafe uint ObjectVectorCapacity(
-        std.ag* self) {
+        std.vector<t3DObject>* self) {
         uint first = ((uint)(*((int*)(((int)(self) + 4)))));
         int count;
         if ((0 == first)) {
@@ -902,23 +902,23 @@ public static float sqrt(
         return ((uint)(count));
     }
     
-    public static unsafe std.ag.iterator* ObjectVectorBegin(
-        std.ag* self, 
-        std.ag.iterator* result) {
+    public static unsafe std.vector<t3DObject>.iterator* ObjectVectorBegin(
+        std.vector<t3DObject>* self, 
+        std.vector<t3DObject>.iterator* result) {
         *((int*)(result)) = *((int*)(((int)(self) + 4)));
         return result;
     }
     
-    public static unsafe std.ag.iterator* ObjectVectorEnd(
-        std.ag* self, 
-        std.ag.iterator* result) {
+    public static unsafe std.vector<t3DObject>.iterator* ObjectVectorEnd(
+        std.vector<t3DObject>* self, 
+        std.vector<t3DObject>.iterator* result) {
         *((int*)(result)) = *((int*)(((int)(self) + 8)));
         return result;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool BuyObjectVector(
-        std.ag* self, 
+        std.vector<t3DObject>* self, 
         uint _Capacity) {
         *((int*)(((int)(self) + 4))) = 0;
         *((int*)(((int)(self) + 8))) = 0;
@@ -927,7 +927,7 @@ public static float sqrt(
             return false;
         }
         if ((14913080u < _Capacity)) {
-            afb(self);
+            ThrowObjectVectorLengthError(self);
         }
         {
             int storage;
@@ -941,7 +941,7 @@ public static float sqrt(
     }
     
     public static unsafe void TidyObjectVector(
-        std.ag* self) {
+        std.vector<t3DObject>* self) {
         uint first = ((uint)(*((int*)(((int)(self) + 4)))));
         if ((0 != first)) {
             delete(((void*)(first)));
@@ -952,39 +952,39 @@ public static float sqrt(
     }
     
     public static unsafe t3DObject* FillObjects(
-        std.ag* self, 
+        std.vector<t3DObject>* self, 
         t3DObject* _Ptr, 
         uint _Count, 
         t3DObject* _Val) {
         std._Nonscalar_ptr_iterator_tag tag, defaultTag;
         tag = defaultTag;
-        agn(_Ptr, _Count, _Val, ((std.af*)(self)), tag);
+        UninitializedFillObjects(_Ptr, _Count, _Val, ((std.allocator<t3DObject>*)(self)), tag);
         return ((t3DObject*)(((int)((_Count * 288)) + ((int)(_Ptr)))));
     }
     
-    public static unsafe std.aj* ConstructObjectValue(
-        std.aj* self, 
-        std.af* _Al) {
+    public static unsafe std._Vector_val<t3DObject>* ConstructObjectValue(
+        std._Vector_val<t3DObject>* self, 
+        std.allocator<t3DObject>* _Al) {
         return self;
     }
     
-    public static unsafe std.af* ConstructObjectAllocator(
-        std.af* self) {
+    public static unsafe std.allocator<t3DObject>* ConstructObjectAllocator(
+        std.allocator<t3DObject>* self) {
         return self;
     }
     
     public static unsafe tMaterialInfo* DereferenceMaterial(
-        std.ae.iterator* self) {
+        std.vector<tMaterialInfo>.iterator* self) {
         return ((tMaterialInfo*)(*((int*)(self))));
     }
     
     public static unsafe t3DObject* DereferenceObject(
-        std.ag.iterator* self) {
+        std.vector<t3DObject>.iterator* self) {
         return ((t3DObject*)(*((int*)(self))));
     }
     
     public static unsafe sbyte* StringPointer(
-        std.d* self) {
+        std.basic_string<sbyte>* self) {
         int address;
         if ((16u <= ((uint)(*((int*)(((int)(self) + 24))))))) {
             address = (*((int*)(((int)(self) + 4))));
@@ -996,141 +996,141 @@ public static float sqrt(
     }
     
     public static unsafe void DeallocateChars(
-        std.x* self, 
+        std.allocator<sbyte>* self, 
         sbyte* _Ptr, 
         uint count) {
         delete(((void*)(_Ptr)));
     }
     
     public static unsafe uint MaterialVectorMaxSize(
-        std.ae* self) {
+        std.vector<tMaterialInfo>* self) {
         return 8012998u;
     }
     
     public static unsafe void DestroyMaterialRange(
-        std.ae* self, 
+        std.vector<tMaterialInfo>* self, 
         tMaterialInfo* _First, 
         tMaterialInfo* _Last) {
     }
     
-    public static unsafe std.ad* ConstructMaterialAllocator(
-        std.ad* self, 
-        std.ad* other) {
+    public static unsafe std.allocator<tMaterialInfo>* ConstructMaterialAllocator(
+        std.allocator<tMaterialInfo>* self, 
+        std.allocator<tMaterialInfo>* other) {
         return self;
     }
     
     public static unsafe void DeallocateMaterials(
-        std.ad* self, 
+        std.allocator<tMaterialInfo>* self, 
         tMaterialInfo* _Ptr, 
         uint count) {
         delete(((void*)(_Ptr)));
     }
     
     public static unsafe tMaterialInfo* AllocateMaterials(
-        std.ad* self, 
+        std.allocator<tMaterialInfo>* self, 
         uint _Count) {
         return ((tMaterialInfo*)(Module.@new((_Count * 536))));
     }
     
     public static unsafe uint ObjectVectorMaxSize(
-        std.ag* self) {
+        std.vector<t3DObject>* self) {
         return 14913080u;
     }
     
     public static unsafe void DestroyObjectRange(
-        std.ag* self, 
+        std.vector<t3DObject>* self, 
         t3DObject* _First, 
         t3DObject* _Last) {
     }
     
-    public static unsafe std.af* ConstructObjectAllocator(
-        std.af* self, 
-        std.af* other) {
+    public static unsafe std.allocator<t3DObject>* ConstructObjectAllocator(
+        std.allocator<t3DObject>* self, 
+        std.allocator<t3DObject>* other) {
         return self;
     }
     
     public static unsafe void DeallocateObjects(
-        std.af* self, 
+        std.allocator<t3DObject>* self, 
         t3DObject* _Ptr, 
         uint count) {
         delete(((void*)(_Ptr)));
     }
     
     public static unsafe t3DObject* AllocateObjects(
-        std.af* self, 
+        std.allocator<t3DObject>* self, 
         uint _Count) {
         return ((t3DObject*)(Module.@new((_Count * 288))));
     }
     
-    public static unsafe std.ae.iterator* ConstructMaterialIterator(
-        std.ae.iterator* self, 
+    public static unsafe std.vector<tMaterialInfo>.iterator* ConstructMaterialIterator(
+        std.vector<tMaterialInfo>.iterator* self, 
         tMaterialInfo* _Ptr) {
         *((int*)(self)) = ((int)(_Ptr));
         return self;
     }
     
-    public static unsafe std.ae.iterator* AdvanceMaterialIterator(
-        std.ae.iterator* self, 
+    public static unsafe std.vector<tMaterialInfo>.iterator* AdvanceMaterialIterator(
+        std.vector<tMaterialInfo>.iterator* self, 
         int _Off) {
         *((int*)(self)) = *((int*)(self)) + (_Off * 536);
         return self;
     }
     
     public static unsafe tMaterialInfo* DereferenceConstMaterial(
-        std.ae.const_iterator* self) {
+        std.vector<tMaterialInfo>.const_iterator* self) {
         return ((tMaterialInfo*)(*((int*)(self))));
     }
     
-    public static unsafe std.ag.iterator* ConstructObjectIterator(
-        std.ag.iterator* self, 
+    public static unsafe std.vector<t3DObject>.iterator* ConstructObjectIterator(
+        std.vector<t3DObject>.iterator* self, 
         t3DObject* _Ptr) {
         *((int*)(self)) = ((int)(_Ptr));
         return self;
     }
     
-    public static unsafe std.ag.iterator* AdvanceObjectIterator(
-        std.ag.iterator* self, 
+    public static unsafe std.vector<t3DObject>.iterator* AdvanceObjectIterator(
+        std.vector<t3DObject>.iterator* self, 
         int _Off) {
         *((int*)(self)) = *((int*)(self)) + (_Off * 288);
         return self;
     }
     
     public static unsafe t3DObject* DereferenceConstObject(
-        std.ag.const_iterator* self) {
+        std.vector<t3DObject>.const_iterator* self) {
         return ((t3DObject*)(*((int*)(self))));
     }
     
-    public static unsafe std.d* ConstructString(
-        std.d* self, 
+    public static unsafe std.basic_string<sbyte>* ConstructString(
+        std.basic_string<sbyte>* self, 
         sbyte* _Ptr) {
         *((int*)(((int)(self) + 24))) = 15;
         *((int*)(((int)(self) + 20))) = 0;
         *((sbyte*)(((int)(self) + 4))) = 0;
         {
             uint length = Module.strlen(_Ptr);
-            adn(self, _Ptr, length);
+            AssignString(self, _Ptr, length);
         }
         return self;
     }
     
     public static unsafe uint StringMaxSize(
-        std.d* self) {
+        std.basic_string<sbyte>* self) {
         return 4294967294u;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool IsInsideString(
-        std.d* self, 
+        std.basic_string<sbyte>* self, 
         sbyte* _Ptr) {
-        std.d* buffer;
+        std.basic_string<sbyte>* buffer;
         int data, first;
         uint reserved = *((uint*)(((int)(self) + 24)));
         if ((16u <= reserved)) {
-            buffer = ((std.d*)(((int)(self) + 4)));
+            buffer = ((std.basic_string<sbyte>*)(((int)(self) + 4)));
             first = *((int*)(buffer));
         }
         else {
-            buffer = ((std.d*)(((int)(self) + 4)));
+            buffer = ((std.basic_string<sbyte>*)(((int)(self) + 4)));
             first = ((int)(buffer));
         }
         if (!(((uint)(_Ptr)) < ((uint)(first)))) {
@@ -1148,54 +1148,54 @@ public static float sqrt(
     }
     
     public static unsafe uint MaterialAllocatorMaxSize(
-        std.ad* self) {
+        std.allocator<tMaterialInfo>* self) {
         return 8012998u;
     }
     
     public static unsafe uint ObjectAllocatorMaxSize(
-        std.af* self) {
+        std.allocator<t3DObject>* self) {
         return 14913080u;
     }
     
-    public static unsafe std.ae.const_iterator* ConstructConstMaterialIterator(
-        std.ae.const_iterator* self, 
+    public static unsafe std.vector<tMaterialInfo>.const_iterator* ConstructConstMaterialIterator(
+        std.vector<tMaterialInfo>.const_iterator* self, 
         tMaterialInfo* _Ptr) {
         *((int*)(self)) = ((int)(_Ptr));
         return self;
     }
     
     public static unsafe int MaterialIteratorDistance(
-        std.ae.const_iterator* self, 
-        std.ae.const_iterator* _Right) {
+        std.vector<tMaterialInfo>.const_iterator* self, 
+        std.vector<tMaterialInfo>.const_iterator* _Right) {
         return (((((*((int*)(self))) - (*((int*)(_Right))))) / 536));
     }
     
-    public static unsafe std.ag.const_iterator* ConstructConstObjectIterator(
-        std.ag.const_iterator* self, 
+    public static unsafe std.vector<t3DObject>.const_iterator* ConstructConstObjectIterator(
+        std.vector<t3DObject>.const_iterator* self, 
         t3DObject* _Ptr) {
         *((int*)(self)) = ((int)(_Ptr));
         return self;
     }
     
     public static unsafe int ObjectIteratorDistance(
-        std.ag.const_iterator* self, 
-        std.ag.const_iterator* _Right) {
+        std.vector<t3DObject>.const_iterator* self, 
+        std.vector<t3DObject>.const_iterator* _Right) {
         return (((((*((int*)(self))) - (*((int*)(_Right))))) / 288));
     }
     
-    public static unsafe std.x* ConstructCharAllocator(
-        std.x* self) {
+    public static unsafe std.allocator<sbyte>* ConstructCharAllocator(
+        std.allocator<sbyte>* self) {
         return self;
     }
     
     public static unsafe sbyte* AllocateChars(
-        std.x* self, 
+        std.allocator<sbyte>* self, 
         uint _Count) {
         return ((sbyte*)(Module.@new(_Count)));
     }
     
     public static unsafe uint CharAllocatorMaxSize(
-        std.x* self) {
+        std.allocator<sbyte>* self) {
         return uint.MaxValue;
     }
     
@@ -1203,36 +1203,36 @@ public static float sqrt(
         tMaterialInfo* _First, 
         uint _Count, 
         tMaterialInfo* _Val, 
-        std.ad* _Al) {
+        std.allocator<tMaterialInfo>* _Al) {
         std._Nonscalar_ptr_iterator_tag tag, defaultTag;
         tag = defaultTag;
-        agl(_First, _Count, _Val, _Al, tag);
+        UninitializedFillMaterials(_First, _Count, _Val, _Al, tag);
     }
     
     public static unsafe void UninitializedFillObjects(
         t3DObject* _First, 
         uint _Count, 
         t3DObject* _Val, 
-        std.af* _Al) {
+        std.allocator<t3DObject>* _Al) {
         std._Nonscalar_ptr_iterator_tag tag, defaultTag;
         tag = defaultTag;
-        agn(_First, _Count, _Val, _Al, tag);
+        UninitializedFillObjects(_First, _Count, _Val, _Al, tag);
     }
     
     public static unsafe void DestroyMaterials(
         tMaterialInfo* _First, 
         tMaterialInfo* _Last, 
-        std.ad* _Al) {
+        std.allocator<tMaterialInfo>* _Al) {
     }
     
     public static unsafe tMaterialInfo* CopyMaterialsInto(
-        std.ae* self, 
+        std.vector<tMaterialInfo>* self, 
         tMaterialInfo* _First, 
         tMaterialInfo* _Last, 
         tMaterialInfo* _Ptr) {
         std._Nonscalar_ptr_iterator_tag tag, defaultTag;
         tag = defaultTag;
-        return agw(_First, _Last, _Ptr, ((std.ad*)(self)), tag);
+        return UninitializedCopyMaterials(_First, _Last, _Ptr, ((std.allocator<tMaterialInfo>*)(self)), tag);
     }
     
     public static unsafe tMaterialInfo* CopyMaterials(
@@ -1241,7 +1241,7 @@ public static float sqrt(
         tMaterialInfo* _Dest) {
         std._Nonscalar_ptr_iterator_tag tag, defaultTag;
         tag = defaultTag;
-        return agp(_First, _Last, _Dest, tag);
+        return CopyMaterials(_First, _Last, _Dest, tag);
     }
     
     public static unsafe tMaterialInfo* AllocateMaterialArray(
@@ -1253,17 +1253,17 @@ public static float sqrt(
     public static unsafe void DestroyObjects(
         t3DObject* _First, 
         t3DObject* _Last, 
-        std.af* _Al) {
+        std.allocator<t3DObject>* _Al) {
     }
     
     public static unsafe t3DObject* CopyObjectsInto(
-        std.ag* self, 
+        std.vector<t3DObject>* self, 
         t3DObject* _First, 
         t3DObject* _Last, 
         t3DObject* _Ptr) {
         std._Nonscalar_ptr_iterator_tag tag, defaultTag;
         tag = defaultTag;
-        return agx(_First, _Last, _Ptr, ((std.af*)(self)), tag);
+        return UninitializedCopyObjects(_First, _Last, _Ptr, ((std.allocator<t3DObject>*)(self)), tag);
     }
     
     public static unsafe t3DObject* CopyObjects(
@@ -1272,7 +1272,7 @@ public static float sqrt(
         t3DObject* _Dest) {
         std._Nonscalar_ptr_iterator_tag tag, defaultTag;
         tag = defaultTag;
-        return agr(_First, _Last, _Dest, tag);
+        return CopyObjects(_First, _Last, _Dest, tag);
     }
     
     public static unsafe t3DObject* AllocateObjectArray(
@@ -1304,7 +1304,7 @@ public static float sqrt(
     public static unsafe void DestroyMaterials(
         tMaterialInfo* _First, 
         tMaterialInfo* _Last, 
-        std.ad* _Al, 
+        std.allocator<tMaterialInfo>* _Al, 
         std._Nonscalar_ptr_iterator_tag category) {
     }
     
@@ -1312,16 +1312,16 @@ public static float sqrt(
         tMaterialInfo* _First, 
         tMaterialInfo* _Last, 
         tMaterialInfo* _Dest, 
-        std.ad* _Al) {
+        std.allocator<tMaterialInfo>* _Al) {
         std._Nonscalar_ptr_iterator_tag tag, defaultTag;
         tag = defaultTag;
-        return agw(_First, _Last, _Dest, _Al, tag);
+        return UninitializedCopyMaterials(_First, _Last, _Dest, _Al, tag);
     }
     
     public static unsafe void DestroyObjects(
         t3DObject* _First, 
         t3DObject* _Last, 
-        std.af* _Al, 
+        std.allocator<t3DObject>* _Al, 
         std._Nonscalar_ptr_iterator_tag category) {
     }
     
@@ -1329,19 +1329,19 @@ public static float sqrt(
         t3DObject* _First, 
         t3DObject* _Last, 
         t3DObject* _Dest, 
-        std.af* _Al) {
+        std.allocator<t3DObject>* _Al) {
         std._Nonscalar_ptr_iterator_tag tag, defaultTag;
         tag = defaultTag;
-        return agx(_First, _Last, _Dest, _Al, tag);
+        return UninitializedCopyObjects(_First, _Last, _Dest, _Al, tag);
     }
     
     public static unsafe void DestroyMaterial(
-        std.ad* self, 
+        std.allocator<tMaterialInfo>* self, 
         tMaterialInfo* _Ptr) {
     }
     
     public static unsafe void DestroyObject(
-        std.af* self, 
+        std.allocator<t3DObject>* self, 
         t3DObject* _Ptr) {
     }
     
@@ -1434,7 +1434,7 @@ public static float sqrt(
         }
         *((int*)(self)) = copy;
         if (((0 != *((int*)(src))) && (0 == copy))) {
-            ahh(-2147024882);
+            AtlThrow(-2147024882);
         }
         return self;
     }
@@ -1563,7 +1563,7 @@ public static float sqrt(
     public static unsafe CSpDynamicString* ConstructDynamicString(
         CSpDynamicString* self, 
         CSpDynamicString* src) {
-        *((int*)(self)) = ((int)(aim(src)));
+        *((int*)(self)) = ((int)(CopyDynamicString(src)));
         return self;
     }
 
@@ -1585,8 +1585,8 @@ public static float sqrt(
         *((int*)(self)) = 0;
     }
 
-    public static unsafe ATL.eg* ConstructSimpleArray(
-        ATL.eg* self) {
+    public static unsafe ATL.CSimpleArray<ushort>* ConstructSimpleArray(
+        ATL.CSimpleArray<ushort>* self) {
         *((int*)(self)) = 0;
         *((int*)(((int)(self) + 4))) = 0;
         *((int*)(((int)(self) + 8))) = 0;
@@ -1594,7 +1594,7 @@ public static float sqrt(
     }
 
     public static unsafe void DestroySimpleArray(
-        ATL.eg* self) {
+        ATL.CSimpleArray<ushort>* self) {
         uint data = ((uint)(*((int*)(self))));
         if ((0 != data)) {
             free(((void*)(data)));
@@ -1605,12 +1605,12 @@ public static float sqrt(
     }
 
     public static unsafe int SimpleArraySize(
-        ATL.eg* self) {
+        ATL.CSimpleArray<ushort>* self) {
         return *((int*)(((int)(self) + 4)));
     }
 
     public static unsafe void ClearSimpleArray(
-        ATL.eg* self) {
+        ATL.CSimpleArray<ushort>* self) {
         uint data = ((uint)(*((int*)(self))));
         if ((0 != data)) {
             free(((void*)(data)));
@@ -1621,7 +1621,7 @@ public static float sqrt(
     }
 
     public static unsafe ushort* SimpleArrayItem(
-        ATL.eg* self, 
+        ATL.CSimpleArray<ushort>* self, 
         int nIndex) {
         if (((0 <= nIndex) && (nIndex < *((int*)(((int)(self) + 4)))))) {
             return ((ushort*)((((nIndex * 2)) + *((int*)(self)))));

@@ -144,7 +144,7 @@ class Node
     {
         if (my3ds != null)
         {
-            Module.acy(my3ds);
+            Module.DrawModel(my3ds);
         }
         else
         {

@@ -7,19 +7,15 @@ namespace std
 	public struct _Lockit { }
 	public struct _Nonscalar_ptr_iterator_tag { }
 	public struct _String_base { }
+	public struct _String_val<T> { }
 	public struct _Timevec { }
-	public struct ad { }
-	public struct ae { public struct iterator { } public struct const_iterator { } }
-	public struct af { }
-	public struct ag { public struct iterator { } public struct const_iterator { } }
-	public struct ah { }
-	public struct ai { }
-	public struct aj { }
+	public struct _Vector_val<T> { }
+	public struct allocator<T> { }
+	public struct basic_string<T> { }
 	public struct c { }
-	public struct d { }
 	public struct locale { }
 	public struct logic_error { }
-	public struct x { }
+	public struct vector<T> { public struct iterator { } public struct const_iterator { } }
 }
 
 namespace ATL
@@ -31,8 +27,8 @@ namespace ATL
 	public struct CComVariant { }
 	public struct CHandle { }
 	public struct CRegKey { }
+	public struct CSimpleArray<T> { }
 	public struct _ATL_WIN_MODULE70 { }
-	public struct eg { }
 }
 
 public struct CSpDynamicString { }

@@ -2245,24 +2245,24 @@ namespace belvanor
 		/// capacity is large, then leaves it as an empty string with capacity 15. The pointer
 		/// arithmetic goes through int, so these offsets hold only for a 32-bit process.
 		/// </summary>
-		private unsafe void webcamImageOutput(std.d* newOutputSenseSight)
+		private unsafe void tidyString(std.basic_string<sbyte>* newString)
 		{
-			// aD addresses the capacity word, which sits 24 bytes into the object. The length word
-			// is at offset 20, and the buffer pointer or inline characters start at offset 4.
-			std.d* aD = (std.d*)((int)newOutputSenseSight + 24);
+			// myCapacity addresses the capacity word, which sits 24 bytes into the object. The length
+			// word is at offset 20, and the buffer pointer or inline characters start at offset 4.
+			int* myCapacity = (int*)((int)newString + 24);
 
 			// Free the string's heap buffer when its capacity is 16 or more.
-			if (16u <= (uint)*((int*)aD))
+			if (16u <= (uint)*myCapacity)
 			{
 				// Only the pointer stored at offset 4 is deleted. Because the capacity is then set
 				// to 15, below the threshold of 16, a second call on the same object skips the
 				// delete and frees nothing twice.
-				Module.delete((void*)*((int*)((int)newOutputSenseSight + 4)));
+				Module.delete((void*)*((int*)((int)newString + 4)));
 			}
 
-			*((int*)aD) = 15;
-			*((int*)((int)newOutputSenseSight + 20)) = 0;
-			*((byte*)((int)newOutputSenseSight + 4)) = 0;
+			*myCapacity = 15;
+			*((int*)((int)newString + 20)) = 0;
+			*((byte*)((int)newString + 4)) = 0;
 	    }
 
 		#endregion
