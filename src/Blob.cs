@@ -162,8 +162,8 @@ public class Blob
 		// The size is 100 pixels per unit, and at least 1 pixel each way, as a Bitmap cannot be empty.
 		Bitmap myBitmap = new Bitmap(Math.Max(1, (int)(myWidth * 100)), Math.Max(1, (int)(myHeight * 100)));
 		Graphics myGraphics = Graphics.FromImage(myBitmap);
-		Color myBackgroundColor = Color.White;
-		Pen myPen = new Pen(myBackgroundColor);
+		Color myPointColor = Color.White;
+		Pen myPen = new Pen(myPointColor);
 
 		foreach(Vex myPoint in myPoints)
 		{
@@ -293,7 +293,7 @@ public class Blob
 		Vex myCenterDiameterPoint = (myDiameterPoint1.add(myDiameterPoint2)).scalarMultiple(0.50f);
 
 		// Reset this Blob so that it's center is at the origin - normalized translation values are retrieved.
-		newTranslation = new Vex(myCenterDiameterPoint.scalarMultiple(-1.00f));
+		newTranslation = myCenterDiameterPoint.scalarMultiple(-1.00f);
 		foreach (Vex myPoint in myPoints)
 		{
 			myPoint.addAssignment(newTranslation);

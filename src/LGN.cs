@@ -29,7 +29,7 @@ public class LGN
 		Blob blobToConsume;
 		Vex myPoint;
 
-		ArrayList newBlobs = new ArrayList();
+		ArrayList myBlobs = new ArrayList();
 		ArrayList nearBlobs;
 
 		// Each point is tested against every blob built so far, so the result depends on all
@@ -40,7 +40,7 @@ public class LGN
 		{
 			myPoint = enumerator.Current as Vex;
 			nearBlobs = new ArrayList();
-			innerEnumerator = newBlobs.GetEnumerator();
+			innerEnumerator = myBlobs.GetEnumerator();
 			while(innerEnumerator.MoveNext())
 			{
 				Blob myNewBlob = innerEnumerator.Current as Blob;
@@ -50,7 +50,7 @@ public class LGN
 			if(nearBlobs.Count == 0)
 			{
 				myBlob = new Blob(myPoint);
-				newBlobs.Add(myBlob);
+				myBlobs.Add(myBlob);
 			}
 			else if(nearBlobs.Count == 1)
 			{
@@ -59,7 +59,7 @@ public class LGN
 			else
 			{
 				// A point near several blobs bridges them. The first blob absorbs the others, and
-				// those are dropped from newBlobs, so the bridged groups end up as one blob.
+				// those are dropped from myBlobs, so the bridged groups end up as one blob.
 				myBlob = nearBlobs[0] as Blob;
 				innerEnumerator = nearBlobs.GetEnumerator();
 				// The first near blob is the survivor, so it must not consume itself.
@@ -68,12 +68,12 @@ public class LGN
 				{
 					blobToConsume = innerEnumerator.Current as Blob;
 					myBlob.consume(blobToConsume);
-					newBlobs.Remove(blobToConsume);
+					myBlobs.Remove(blobToConsume);
 				}
 				myBlob.addPoint(myPoint);
 			}
 		}
-		return newBlobs;
+		return myBlobs;
 	}
 	
 	public ArrayList getHoughLines(ArrayList newPoints, int newPrecisionRho, int newPrecisionTheta, int newNumberOfLines)
@@ -128,7 +128,6 @@ public class LGN
 		// truncates to 2 buckets, which is 4.
 		myPiece = span/newPrecisionRho;
 
-		double myResult;
 		myEnumerator = newPoints.GetEnumerator();
 		int myMaxPoints = 0;
 		int myMaxPointsIndex;
@@ -141,8 +140,7 @@ public class LGN
 				// Theta steps evenly over a half turn, as theta plus pi is the same line. For
 				// example, newPrecisionTheta 8 gives steps of pi/8.
 				myTheta = i*(((float)Math.PI)/(newPrecisionTheta));
-				myResult = ((int)((myPoint.myY*Math.Sin(myTheta) + myPoint.myX*Math.Cos(myTheta))*oMyPiece))*myPiece;
-				myRho = myResult;
+				myRho = ((int)((myPoint.myY*Math.Sin(myTheta) + myPoint.myX*Math.Cos(myTheta))*oMyPiece))*myPiece;
 				found = false;
 				myInnerEnumerator = myHoughList.GetEnumerator();
 				while(myInnerEnumerator.MoveNext())
@@ -223,6 +221,6 @@ public class LGN
 			}
 		}
 
-	return (myReturnList);
-	}	
+		return myReturnList;
+	}
 }

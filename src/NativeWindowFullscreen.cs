@@ -18,7 +18,7 @@ internal class NativeWindowFullscreen : NativeWindow
         switch(newMessage.Msg) {
             case WM_KEYDOWN:
                 // Only the low 16 bits of WParam are compared as the key code.
-                if((int)(ushort)newMessage.WParam.ToInt64() == VK_ESCAPE)
+                if((ushort)newMessage.WParam.ToInt64() == VK_ESCAPE)
                     ShowWindow( Handle, 0 );   // hide
                 else
                     base.WndProc(ref newMessage);

@@ -100,12 +100,12 @@ class Node
 
         dx = newNode.getPosition().myX - myPosition.myX;
         // The absolute value lets a negative bound act like its positive size.
-        myBoundXAbsoluteValue = (float) Math.Abs(myBound.myX);
+        myBoundXAbsoluteValue = Math.Abs(myBound.myX);
 
         // On each axis the boxes are apart only when the distance between centres exceeds the sum
         // of half-sizes. With x at 0 and 3 and bounds 1 and 2, 3 > 3 is false, so they still
         // overlap. Touching counts as a collision.
-        if ((float) Math.Abs(dx) > (float) Math.Abs(newNode.getBound().myX) + myBoundXAbsoluteValue)
+        if (Math.Abs(dx) > Math.Abs(newNode.getBound().myX) + myBoundXAbsoluteValue)
         {
             return false;
         }
@@ -114,9 +114,9 @@ class Node
         float myBoundYAbsoluteValue;
 
         dy = newNode.getPosition().myY - myPosition.myY;
-        myBoundYAbsoluteValue = (float) Math.Abs(myBound.myY);
+        myBoundYAbsoluteValue = Math.Abs(myBound.myY);
 
-        if ((float) Math.Abs(dy) > (float) Math.Abs(newNode.getBound().myY) + myBoundYAbsoluteValue)
+        if (Math.Abs(dy) > Math.Abs(newNode.getBound().myY) + myBoundYAbsoluteValue)
         {
             return false;
         }
@@ -125,9 +125,9 @@ class Node
         float myBoundZAbsoluteValue;
 
         dz = newNode.getPosition().myZ - myPosition.myZ;
-        myBoundZAbsoluteValue = (float) Math.Abs(myBound.myZ);
+        myBoundZAbsoluteValue = Math.Abs(myBound.myZ);
 
-        if ((float) Math.Abs(dz) > (float) Math.Abs(newNode.getBound().myZ) + myBoundZAbsoluteValue)
+        if (Math.Abs(dz) > Math.Abs(newNode.getBound().myZ) + myBoundZAbsoluteValue)
         {
             return false;
         }
@@ -166,7 +166,7 @@ class Node
 
     public Vex getBackward()
     {
-        return new Vex(myForward.scalarMultiple(-1.0f));
+        return myForward.scalarMultiple(-1.0f);
     }
 
     public Vex getBound()
@@ -180,7 +180,7 @@ class Node
     /// </summary>
     public Vex getForce()
     {
-        return new Vex(myAcceleration.scalarMultiple(myMass));
+        return myAcceleration.scalarMultiple(myMass);
     }
 
     public Vex getForward()
@@ -190,7 +190,7 @@ class Node
 
     public Vex getMomentum()
     {
-        return new Vex(myVelocity.scalarMultiple(myMass));
+        return myVelocity.scalarMultiple(myMass);
     }
 
     public Vex getPosition()
@@ -229,7 +229,7 @@ class Node
     {
         IEnumerator i;
 
-        for (int newTimeSpanMilliseconds = 0; newTimeSpanMilliseconds < newTimeSpan.TotalMilliseconds; newTimeSpanMilliseconds++)
+        for (int myMillisecond = 0; myMillisecond < newTimeSpan.TotalMilliseconds; myMillisecond++)
         {
             // Velocity is updated before position, so each step moves by the new velocity.
             setVelocity(myVelocity.add(myAcceleration.scalarMultiple(0.001f)));
@@ -291,9 +291,9 @@ class Node
             {
                 // The offset must be read before myPosition is assigned below, or it would be
                 // measured from the new position.
-                Vex newChildPosition = (i.Current as Node).myPosition.subtract(myPosition);
+                Vex myChildOffset = (i.Current as Node).myPosition.subtract(myPosition);
 
-                (i.Current as Node).setPosition(newPosition.add(newChildPosition));
+                (i.Current as Node).setPosition(newPosition.add(myChildOffset));
             } while (i.MoveNext());
         }
 

@@ -168,12 +168,11 @@ public class Vex
 	public void crossProductAssignment(Vex newVex)
 	{
 		// Temporaries hold the new values so the old myX, myY and myZ are still available to every
-		// formula. newY holds the X component and newX holds the Y component, and they are swapped
-		// into place at the end.
-		float newY = newVex.myZ * myY - newVex.myY * myZ;
-		float newX = newVex.myX * myZ - newVex.myZ * myX;
+		// formula.
+		float newX = newVex.myZ * myY - newVex.myY * myZ;
+		float newY = newVex.myX * myZ - newVex.myZ * myX;
 		myZ = newVex.myY * myX - newVex.myX * myY;
-		myX = newY; myY = newX;
+		myX = newX; myY = newY;
 	}
 
 
