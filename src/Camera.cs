@@ -107,7 +107,6 @@ public partial class Camera : ISampleGrabberCB
 		return myBitmap;
 	}
 
-	[return: MarshalAs(UnmanagedType.U1)]
 	public bool setPictureBoxToFrame(PictureBox newPictureBox)
 	{
 		Bitmap myBitmap = getFrame();

@@ -1,4 +1,3 @@
-using System.Runtime.InteropServices;
 public class FileTool
 {
 	public static FileTool theFileTool = null;
@@ -13,11 +12,10 @@ public class FileTool
 	public static FileTool instance()
 	{
 		if(theFileTool == null) theFileTool = new FileTool();
-		return(theFileTool);
+		return theFileTool;
 	}
 	
-	[return: MarshalAs(UnmanagedType.U1)]
-	public bool getPrivateProfileBool(string newKeyName, string newFileName, [MarshalAs(UnmanagedType.U1)] bool newDefault)
+	public bool getPrivateProfileBool(string newKeyName, string newFileName, bool newDefault)
 	{
 		bool myValue;
 		return bool.TryParse(getPrivateProfileString(newKeyName, newFileName), out myValue) ? myValue : newDefault;
