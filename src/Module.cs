@@ -8,123 +8,123 @@ internal partial class Module {
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe uint strlen(
-        sbyte* p0);
+        sbyte* _Str);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* memmove(
-        void* p0,
-        void* p1,
-        uint p2);
+        void* _Dst,
+        void* _Src,
+        uint _Size);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void DestroyLockit(
-        std._Lockit* p0);
+        std._Lockit* self);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SpecialName]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe std._Lockit* CreateLockit(
-        std._Lockit* p0,
-        int p1);
+        std._Lockit* self,
+        int _Kind);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void free(
-        void* p0);
+        void* _Memory);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glTexParameteri(
-        uint p0,
-        uint p1,
-        int p2);
+        uint target,
+        uint pname,
+        int param);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int gluBuild2DMipmaps(
-        uint p0,
-        int p1,
-        int p2,
-        int p3,
-        uint p4,
-        uint p5,
-        void* p6);
+        uint target,
+        int components,
+        int width,
+        int height,
+        uint format,
+        uint type,
+        void* data);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glBindTexture(
-        uint p0,
-        uint p1);
+        uint target,
+        uint texture);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glPixelStorei(
-        uint p0,
-        int p1);
+        uint pname,
+        int param);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void glGenTextures(
-        int p0,
-        uint* p1);
+        int n,
+        uint* textures);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void exit(
-        int p0);
+        int _Code);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe _AUX_RGBImageRec* auxDIBImageLoadA(
-        sbyte* p0);
+        sbyte* fileName);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void delete(
-        void* p0);
+        void* _Ptr);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int fclose(
-        _iobuf* p0);
+        _iobuf* _File);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe uint fread(
-        void* p0,
-        uint p1,
-        uint p2,
-        _iobuf* p3);
+        void* _DstBuf,
+        uint _ElementSize,
+        uint _Count,
+        _iobuf* _File);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* NewArray(
-        uint p0);
+        uint _Size);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* @new(
-        uint p0);
+        uint _Size);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void __CxxUnregisterExceptionObject(
-        void* p0,
-        int p1);
+        void* pFrameInfo,
+        int bRethrow);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void _CxxThrowException(
-        void* p0,
-        _s__ThrowInfo* p1);
+        void* pExceptionObject,
+        _s__ThrowInfo* pThrowInfo);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int __CxxRegisterExceptionObject(
-        void* p0,
-        void* p1);
+        void* pException,
+        void* pStorage);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -133,41 +133,41 @@ internal partial class Module {
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int __CxxDetectRethrow(
-        void* p0);
+        void* pException);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int __CxxExceptionFilter(
-        void* p0,
-        void* p1,
-        int p2,
-        void* p3);
+        void* pExcept,
+        void* pType,
+        int adjectives,
+        void* pBuildObj);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void ThrowLengthError(
-        std._String_base* p0);
+        std._String_base* self);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void ThrowRangeError(
-        std._String_base* p0);
+        std._String_base* self);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void DestroyException(
-        exception* p0);
+        exception* self);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void DeleteArray(
-        void* p0);
+        void* _Ptr);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int strcmp(
-        sbyte* p0,
-        sbyte* p1);
+        sbyte* _Str1,
+        sbyte* _Str2);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -178,74 +178,74 @@ internal partial class Module {
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glVertex3f(
-        float p0,
-        float p1,
-        float p2);
+        float x,
+        float y,
+        float z);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glColor3ub(
-        byte p0,
-        byte p1,
-        byte p2);
+        byte red,
+        byte green,
+        byte blue);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glTexCoord2f(
-        float p0,
-        float p1);
+        float s,
+        float t);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glNormal3f(
-        float p0,
-        float p1,
-        float p2);
+        float nx,
+        float ny,
+        float nz);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glBegin(
-        uint p0);
+        uint mode);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SpecialName]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe exception* ConstructException(
-        exception* p0,
-        exception* p1);
+        exception* self,
+        exception* _That);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SpecialName]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe exception* ConstructException(
-        exception* p0);
+        exception* self);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int MessageBoxA(
-        HWND__* p0,
-        sbyte* p1,
-        sbyte* p2,
-        uint p3);
+        HWND__* hWnd,
+        sbyte* lpText,
+        sbyte* lpCaption,
+        uint uType);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe _iobuf* fopen(
-        sbyte* p0,
-        sbyte* p1);
+        sbyte* _Filename,
+        sbyte* _Mode);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe sbyte* getcwd(
-        sbyte* p0,
-        int p1);
+        sbyte* _DstBuf,
+        int _SizeInBytes);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int InterlockedExchange(
-        int* p0,
-        int p1);
+        int* Target,
+        int Value);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -254,10 +254,10 @@ internal partial class Module {
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int GetLocaleInfoA(
-        uint p0,
-        uint p1,
-        sbyte* p2,
-        int p3);
+        uint Locale,
+        uint LCType,
+        sbyte* lpLCData,
+        int cchData);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -266,63 +266,63 @@ internal partial class Module {
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int GetVersionExA(
-        _OSVERSIONINFOA* p0);
+        _OSVERSIONINFOA* lpVersionInformation);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void RaiseException(
-        uint p0,
-        uint p1,
-        uint p2,
-        uint* p3);
+        uint dwExceptionCode,
+        uint dwExceptionFlags,
+        uint nNumberOfArguments,
+        uint* lpArguments);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void InitializeCriticalSection(
-        _RTL_CRITICAL_SECTION* p0);
+        _RTL_CRITICAL_SECTION* lpCriticalSection);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void DeleteCriticalSection(
-        _RTL_CRITICAL_SECTION* p0);
+        _RTL_CRITICAL_SECTION* lpCriticalSection);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe uint SysStringByteLen(
-        ushort* p0);
+        ushort* bstr);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe ushort* SysAllocStringByteLen(
-        sbyte* p0,
-        uint p1);
+        sbyte* psz,
+        uint len);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int VariantCopy(
-        tagVARIANT* p0,
-        tagVARIANT* p1);
+        tagVARIANT* pvargDest,
+        tagVARIANT* pvargSrc);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void CoTaskMemFree(
-        void* p0);
+        void* pv);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int UnregisterClassA(
-        sbyte* p0,
-        HINSTANCE__* p1);
+        sbyte* lpClassName,
+        HINSTANCE__* hInstance);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void* CoTaskMemAlloc(
-        uint p0);
+        uint cb);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe uint wcslen(
-        ushort* p0);
+        ushort* _Str);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -340,23 +340,23 @@ internal partial class Module {
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glColor3f(
-        float p0,
-        float p1,
-        float p2);
+        float red,
+        float green,
+        float blue);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe void glMultMatrixf(
-        float* p0);
+        float* m);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glTranslatef(
-        float p0,
-        float p1,
-        float p2);
+        float x,
+        float y,
+        float z);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -367,60 +367,60 @@ internal partial class Module {
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int ShowWindow(
-        HWND__* p0,
-        int p1);
+        HWND__* hWnd,
+        int nCmdShow);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glHint(
-        uint p0,
-        uint p1);
+        uint target,
+        uint mode);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glDepthFunc(
-        uint p0);
+        uint func);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glClearDepth(
-        double p0);
+        double depth);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glClearColor(
-        float p0,
-        float p1,
-        float p2,
-        float p3);
+        float red,
+        float green,
+        float blue,
+        float alpha);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glShadeModel(
-        uint p0);
+        uint mode);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glEnable(
-        uint p0);
+        uint cap);
 
     [DllImport("gdi32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int SwapBuffers(
-        HDC__* p0);
+        HDC__* hdc);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glClear(
-        uint p0);
+        uint mask);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -430,78 +430,78 @@ internal partial class Module {
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int wglMakeCurrent(
-        HDC__* p0,
-        HGLRC__* p1);
+        HDC__* hdc,
+        HGLRC__* hglrc);
 
     [DllImport("glu32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void gluPerspective(
-        double p0,
-        double p1,
-        double p2,
-        double p3);
+        double fovy,
+        double aspect,
+        double zNear,
+        double zFar);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glMatrixMode(
-        uint p0);
+        uint mode);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void glViewport(
-        int p0,
-        int p1,
-        int p2,
-        int p3);
+        int x,
+        int y,
+        int width,
+        int height);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int wglShareLists(
-        HGLRC__* p0,
-        HGLRC__* p1);
+        HGLRC__* hglrc1,
+        HGLRC__* hglrc2);
 
     [DllImport("opengl32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe HGLRC__* wglCreateContext(
-        HDC__* p0);
+        HDC__* hdc);
 
     [DllImport("gdi32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int SetPixelFormat(
-        HDC__* p0,
-        int p1,
-        tagPIXELFORMATDESCRIPTOR* p2);
+        HDC__* hdc,
+        int format,
+        tagPIXELFORMATDESCRIPTOR* ppfd);
 
     [DllImport("gdi32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int ChoosePixelFormat(
-        HDC__* p0,
-        tagPIXELFORMATDESCRIPTOR* p1);
+        HDC__* hdc,
+        tagPIXELFORMATDESCRIPTOR* ppfd);
 
     [DllImport("user32.dll")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe HDC__* GetDC(
-        HWND__* p0);
+        HWND__* hWnd);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public extern static unsafe int WideCharToMultiByte(
-        uint p0,
-        uint p1,
-        ushort* p2,
-        int p3,
-        sbyte* p4,
-        int p5,
-        sbyte* p6,
-        int* p7);
+        uint CodePage,
+        uint dwFlags,
+        ushort* lpWideCharStr,
+        int cchWideChar,
+        sbyte* lpMultiByteStr,
+        int cbMultiByte,
+        sbyte* lpDefaultChar,
+        int* lpUsedDefaultChar);
 
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
